@@ -1,0 +1,206 @@
+using System;
+using System.Linq;
+using System.Data;
+using GalvoTia;
+
+namespace ZenneNix.MyClass
+{
+    /// <summary>
+    /// Error record for one invalid row. It keeps the raw cell values for display, plus DecError,
+    /// which holds the comma-joined error texts.
+    /// </summary>
+    public class ForoushDetailError
+    {
+        public object Radif { get; set; }
+        public object KharidarName { get; set; }    
+        public object KharidarAddress { get; set; }
+
+        public object Price { get; set; }
+
+        public String DecError { get; set; }
+    }
+
+    public class ForoushDetailValidate
+    {
+        #region SetData
+
+        /// <summary>
+        /// Checks each row field by field. A FullMethod check returns an empty string when the
+        /// value is valid; otherwise it returns an error text. Valid values are copied into a new
+        /// ForoushDetail, and a row with any error is added to Global.ListForoushDetailError.
+        /// </summary>
+        public static void SetDataForoushDetailToList(DataTable data)
+        {
+            String str;
+            ForoushDetail newForoush;
+            string input;
+            bool stateValid;
+            bool cityValid;
+            ForoushDetailError newError;
+            foreach (DataRow dr in data.Rows)
+            {
+                // Reset for each row so that errors from earlier rows are not carried over.
+                str = string.Empty;
+                newForoush = new ForoushDetail();
+
+                // The direct casts after a passed check need the column's stored type to match
+                // (int, string, bool); otherwise they throw InvalidCastException.
+                input = FullMethod.Radif(dr["Radif"].ToString());
+                if (input == string.Empty)
+                    newForoush.Radiff = (int)dr["Radif"];
+                else
+                {
+                    // Each error text ends with a comma, so two failures give "a,b,".
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
+                if (input == string.Empty)
+                    newForoush.KalaKhadamatName = (string)dr["KalaKhadamatName"];
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.BargashtType(dr["BargashtType"].ToString());
+                if (input == string.Empty)
+                    newForoush.BargashtType = (bool)dr["BargashtType"];
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.Price(dr["Price"].ToString());
+                // long.Parse runs only after the check passes, so it relies on that check to
+                // reject text that does not parse.
+                if (input == string.Empty)
+                    newForoush.Price = long.Parse(dr["Price"].ToString());
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.KharidarNationalCode(dr["KharidarNationalCode"].ToString());
+                if (input == string.Empty)
+                    newForoush.KharidarNationalCode = dr["KharidarNationalCode"].ToString();
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.MaliatArzeshAfzoodeh(dr["MaliatArzeshAfzoodeh"].ToString());
+                if (input == string.Empty)
+                    newForoush.MaliatArzeshAfzoodeh = long.Parse(dr["MaliatArzeshAfzoodeh"].ToString());
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.AvarezArzeshAfzoodeh(dr["AvarezArzeshAfzoodeh"].ToString());
+                if (input == string.Empty)
+                    newForoush.AvarezArzeshAfzoodeh = long.Parse(dr["AvarezArzeshAfzoodeh"].ToString());
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                input = FullMethod.HCForoushandeTypeCode(dr["HCKharidarType1Code"].ToString());
+                if (input == string.Empty)
+                    newForoush.HCKharidarType1Code = int.Parse(dr["HCKharidarType1Code"].ToString());
+                else
+                {
+                    str = str + input + ",";
+                }
+
+                // The optional buyer fields are copied only when they are non-null and not blank.
+                // An empty value leaves the field unset and adds no error.
+                if (dr["KharidarPostCode"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarPostCode"].ToString().Trim()))
+                    newForoush.KharidarPostCode = (string)dr["KharidarPostCode"];
+
+                if (dr["KharidarPerCityCode"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarPerCityCode"].ToString().Trim()))
+                    newForoush.KharidarPerCityCode = (string)dr["KharidarPerCityCode"];
+
+                if (dr["KharidarTell"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarTell"].ToString().Trim()))
+                    newForoush.KharidarTell = (string)dr["KharidarTell"];
+
+                if (dr["KharidarAddress"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarAddress"].ToString().Trim()))
+                    newForoush.KharidarAddress = (string)dr["KharidarAddress"];
+
+                if (dr["KharidarName"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarName"].ToString().Trim()))
+                    newForoush.KharidarName = (string)dr["KharidarName"];
+
+                newForoush.KharidarLastNameSherkatName = (string)dr["KharidarLastNameSherkatName"];
+
+                if (dr["KharidarEconomicNO"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarEconomicNO"].ToString().Trim()))
+                    newForoush.KharidarEconomicNO = (string)dr["KharidarEconomicNO"];
+
+                // This assigns the national code a second time when it is present, overwriting the
+                // value set by the earlier check.
+                if (dr["KharidarNationalCode"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarNationalCode"].ToString().Trim()))
+                    newForoush.KharidarNationalCode = (string)dr["KharidarNationalCode"];
+
+                if (dr["HCKharidarType1Code"] != DBNull.Value && !string.IsNullOrEmpty(dr["HCKharidarType1Code"].ToString().Trim()))
+                    newForoush.HCKharidarType1Code = (int)dr["HCKharidarType1Code"];
+
+                // The state result feeds the city check, and both feed Hoze, so the order must
+                // stay state, then city, then Hoze.
+                input = FullMethod.StateCode(dr["StateCode"].ToString());
+                if (input == string.Empty)
+                {
+                    newForoush.StateCode = Convert.ToInt16(dr["StateCode"]);
+                    stateValid = true;
+                }
+                else
+                {
+                    str = str + input + ",";
+                    stateValid = false;
+                }
+
+                input = FullMethod.CityCode(dr["CityCode"].ToString(), stateValid);
+                if (input == string.Empty)
+                {
+                    newForoush.CityCode = (int)dr["CityCode"];
+                    cityValid = true;
+                }
+                else
+                {
+                    str = str + input + ",";
+                    cityValid = false;
+                }
+
+                // Hoze reports failure by including this word in its returned text; any other
+                // return value must be an integer, or int.Parse throws.
+                input = FullMethod.Hoze(dr["Radif"].ToString(), stateValid, cityValid, dr["CityCode"].ToString(), dr["StateCode"].ToString(), "Foroush_Detail", "KharidarHozeh");
+                if (input.Contains("اشتباه"))
+                {
+                    str = str + input + ",";
+                    // On failure the area is left null, while the row is still reported through
+                    // str.
+                    newForoush.KharidarHozeh = null;
+                }
+                else
+                {
+                    newForoush.KharidarHozeh = int.Parse(input);
+                }
+
+                // An error record is made only when at least one check failed; a clean row adds
+                // nothing to the global list.
+                if (str != string.Empty)
+                {
+                    newError = new ForoushDetailError();
+                    newError.DecError = str;
+                    newError.Price = dr["Price"];
+                    newError.Radif = dr["Radif"];
+                    newError.KharidarAddress = dr["KharidarAddress"];
+                    newError.KharidarName = dr["KharidarName"];
+                    Global.ListForoushDetailError.Add(newError);
+                }
+            }
+
+        }
+
+
+
+        #endregion
+    }
+}
