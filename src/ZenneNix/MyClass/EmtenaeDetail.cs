@@ -9,7 +9,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using FarsiLibrary.Utils;
 
 
 namespace ZenneNix.MyClass

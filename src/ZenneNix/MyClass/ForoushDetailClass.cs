@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using GalvoTia;
 
 namespace ZenneNix.MyClass
 {

@@ -1355,6 +1355,11 @@ namespace ZenneNix.MyClass
 
         private static void UpdateHoze(string value, string radif, string table, string field)
         {
+            DataAccess da = new DataAccess();
+            da.Createcommand("UPDATE " + table + " SET " + field + " = @value WHERE Radif = @Radif");
+            da.AddParametr("@value", value);
+            da.AddParametr("@Radif", radif);
+            da.CmdExeNonQuery();
         }
 
         #endregion

@@ -24,7 +24,7 @@ namespace ZenneNix.SendDataServices {
 
         /// <remarks/>
         public SendDataServices() {
-            this.Url = "http://203.0.113.10:81/SendDataServices.asmx";
+            this.Url = global::ZenneNix.Properties.Settings.Default.TTMS_OFLINE_SendDataServices_SendDataServices;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
