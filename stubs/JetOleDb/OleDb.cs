@@ -86,7 +86,7 @@ namespace System.Data.OleDb
             string table = restrictions == null || restrictions.Length < 3 ? null : restrictions[2] as string;
             DataTable info = Jet.Query(this, "PRAGMA table_info([" + table + "])");
             foreach (DataRow r in info.Rows.Cast<DataRow>().OrderBy(r => (string)r["name"], StringComparer.OrdinalIgnoreCase))
-                result.Rows.Add(null, null, table, r["name"], (long)r["cid"] + 1, Jet.OleDbTypeNumber(Jet.NetType((string)r["type"])));
+                result.Rows.Add(null, null, table, r["name"], Convert.ToInt64(r["cid"]) + 1, Jet.OleDbTypeNumber(Jet.NetType((string)r["type"])));
             return result;
         }
     }
@@ -227,19 +227,27 @@ namespace System.Data.OleDb
                 using (SqliteCommand cmd = Command(command, Translate(command.Connection, command.CommandText).Single()))
                 using (SqliteDataReader reader = cmd.ExecuteReader())
                 {
-                    Type[] types = new Type[reader.FieldCount];
-                    for (int i = 0; i < reader.FieldCount; i++)
-                    {
-                        types[i] = NetType(reader.GetDataTypeName(i));
-                        string name = reader.GetName(i);
-                        for (int n = 1; table.Columns.Contains(name); n++) name = reader.GetName(i) + n;
-                        table.Columns.Add(name, types[i]);
-                    }
+                    List<object[]> rows = new List<object[]>();
                     while (reader.Read())
                     {
                         object[] values = new object[reader.FieldCount];
+                        reader.GetValues(values);
+                        rows.Add(values);
+                    }
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        // An expression has no declared type: it takes the type of its values
+                        // (Count(1) gives Int32, as in Jet).
+                        object first = rows.Select(r => r[i]).FirstOrDefault(v => v != null && !(v is DBNull));
+                        Type type = reader.GetDataTypeName(i) != "" || first == null || first is long ? NetType(reader.GetDataTypeName(i)) : first.GetType();
+                        string name = reader.GetName(i);
+                        for (int n = 1; table.Columns.Contains(name); n++) name = reader.GetName(i) + n;
+                        table.Columns.Add(name, type);
+                    }
+                    foreach (object[] values in rows)
+                    {
                         for (int i = 0; i < values.Length; i++)
-                            values[i] = ToNet(reader.GetValue(i), types[i]);
+                            values[i] = ToNet(values[i], table.Columns[i].DataType);
                         table.Rows.Add(values);
                     }
                 }
