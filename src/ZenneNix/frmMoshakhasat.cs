@@ -84,6 +84,7 @@ namespace ZenneNix
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmMoshakhasat";
             this.Text = "مشخصات مودی";
+            this.Load += new System.EventHandler(this.frmMoshakhasat_Load);
             this.ResumeLayout(false);
         }
         #endregion
@@ -136,6 +137,13 @@ namespace ZenneNix
                     Text = _row[(string)FilledFields[i, 0]].ToString()
                 });
             }
+        }
+
+        /// <summary>
+        /// The lists are bound once the form is shown, so the saved choices are selected then.
+        /// </summary>
+        private void frmMoshakhasat_Load(object sender, EventArgs e)
+        {
             cmbEdareKol.SelectedValue = _row["EdareKolCode"];
             string shahrCode = _row["ShahrCode"].ToString();
             if (shahrCode.Length > 2)

@@ -189,6 +189,13 @@ namespace DevComponents.DotNetBar
                 _tabStrip.Controls.Add(b);
             }
             _tabStrip.SendToBack();
+            // The caption row lies above the tabs.
+            if (CaptionVisible)
+            {
+                Panel caption = new Panel { Dock = DockStyle.Top, Height = 32 };
+                Controls.Add(caption);
+                caption.SendToBack();
+            }
         }
     }
 
