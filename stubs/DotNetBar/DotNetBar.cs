@@ -2,7 +2,8 @@
  * Stand-in for the DevComponents DotNetBar ribbon library, which no package registry serves.
  * It holds only the types and members that the main window uses, built on plain Windows Forms:
  * a RibbonControl shows one button per tab item and the panel of the chosen tab; a RibbonBar
- * shows its items as buttons (image above text) with its own Text as the caption below them.
+ * shows its items as buttons (an item's image, or its text where it has none) with its own Text as
+ * the caption below them.
  * A click on an item raises the item's Click, or opens its SubItems as a drop-down menu; a click
  * on the rest of the bar raises the bar's Click (as does an item that has no Click handler).
  * Style-only properties are plain stored values that change nothing.
@@ -239,7 +240,7 @@ namespace DevComponents.DotNetBar
             foreach (BaseItem item in _items)
             {
                 BaseItem it = item;
-                Button b = new Button { Text = it.Text, Image = it.Image, TextImageRelation = TextImageRelation.ImageAboveText };
+                Button b = new Button { Text = it.Image == null ? it.Text : "", Image = it.Image, TextImageRelation = TextImageRelation.ImageAboveText };
                 b.Click += delegate { OnItemClick(it, b); };
                 Controls.Add(b);
             }
