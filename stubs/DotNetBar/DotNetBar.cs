@@ -154,16 +154,6 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler SelectedRibbonTabChanged;
 
-        public RibbonTabItem SelectedRibbonTabItem
-        {
-            get
-            {
-                foreach (BaseItem item in _items)
-                    if (item is RibbonTabItem && ((RibbonTabItem)item).Checked) return (RibbonTabItem)item;
-                return null;
-            }
-        }
-
         /// <summary>Shows the tab's panel, hides the others and raises SelectedRibbonTabChanged.</summary>
         public void SelectTab(RibbonTabItem tab)
         {

@@ -22,7 +22,7 @@ namespace System.Data.OleDb
         public static readonly Guid Columns = new Guid("c8b52214-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    public class OleDbConnection : IDisposable
+    public class OleDbConnection
     {
         internal SqliteConnection Sqlite;
 
@@ -52,11 +52,6 @@ namespace System.Data.OleDb
         public void Close()
         {
             if (Sqlite != null) Sqlite.Close();
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
 
         /// <summary>
