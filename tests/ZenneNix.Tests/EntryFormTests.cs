@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZenneNix.Tests
@@ -7,7 +8,7 @@ namespace ZenneNix.Tests
     public class EntryFormTests
     {
         [Fact]
-        public void PurchaseEntrySavesHeaderAndAddedChangedAndDeletedRows()
+        public void PurchaseEntrySavesHeaderAndAddedChangedAndDeletedRowsButKeepsSentRows()
         {
             Sample.Create();
             Sample.Run("delete from Kharid");
@@ -22,7 +23,12 @@ namespace ZenneNix.Tests
                 form.Detail.Rows.Add(added);
                 form.Detail.Select("Radif = 2")[0]["Price"] = "46000000";
                 form.Detail.Select("Radif = 3")[0].Delete();
+                form.Detail.Select("Radif = 1")[0].Delete();
                 form.Save();
+                DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                Assert.False(grid.Columns["TempKey"].Visible);
+                Assert.True(grid.Columns["IsSent"].ReadOnly);
+                Assert.True(grid.Columns["Radif"].ReadOnly);
             }
             DataTable header = Sample.Query("select * from Kharid");
             Assert.Equal(1394, header.Rows[0]["HCYearCode"]);
@@ -32,6 +38,7 @@ namespace ZenneNix.Tests
             Assert.Equal(5, rows.Rows.Count);
             Assert.Equal("46000000", rows.Select("Radif = 2")[0]["Price"]);
             Assert.Empty(rows.Select("Radif = 3"));
+            Assert.True((bool)rows.Select("Radif = 1")[0]["IsSent"]);
             DataRow saved = rows.Rows.Cast<DataRow>().Single(r => (string)r["KalaKhadamatName"] == "کالای تازه");
             Assert.False((bool)saved["IsSent"]);
             Assert.NotEqual(System.Guid.Empty, (System.Guid)saved["TempKey"]);

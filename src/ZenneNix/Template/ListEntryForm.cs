@@ -1,6 +1,7 @@
 /*
  * Entry of one list into the Access file: its header row (year and season, or month for
- * refusals) and the rows of its detail table, which the user adds, changes and deletes in a grid.
+ * refusals) and the rows of its detail table, which the user adds (with the new-row button, as
+ * the grid's own add row fails under Mono), changes and deletes in a grid.
  * Rows already sent are shown but not changed. Save writes the header and every changed row
  * through DataAccess with parameterized statements, then refreshes the ribbon's captions.
  * KharidEn, ForoushEn, GharardadEn and EmtenaDataEn name the tables of their list.
@@ -24,6 +25,7 @@ namespace ZenneNix.Template
         private System.Windows.Forms.DataGridView dgv;
         private System.Windows.Forms.Panel pnlCommand;
         private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnNewRow;
         private System.Windows.Forms.Button btnCancel;
 
         #region Windows Form Designer generated code
@@ -37,6 +39,7 @@ namespace ZenneNix.Template
             this.dgv = new System.Windows.Forms.DataGridView();
             this.pnlCommand = new System.Windows.Forms.Panel();
             this.btnSave = new System.Windows.Forms.Button();
+            this.btnNewRow = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
@@ -78,6 +81,7 @@ namespace ZenneNix.Template
             // 
             // dgv
             // 
+            this.dgv.AllowUserToAddRows = false;
             this.dgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv.Name = "dgv";
             this.dgv.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgv_CellBeginEdit);
@@ -87,6 +91,7 @@ namespace ZenneNix.Template
             // pnlCommand
             // 
             this.pnlCommand.Controls.Add(this.btnSave);
+            this.pnlCommand.Controls.Add(this.btnNewRow);
             this.pnlCommand.Controls.Add(this.btnCancel);
             this.pnlCommand.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlCommand.Height = 40;
@@ -98,10 +103,17 @@ namespace ZenneNix.Template
             this.btnSave.Text = "ذخیره";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
+            // btnNewRow
+            // 
+            this.btnNewRow.Location = new System.Drawing.Point(660, 8);
+            this.btnNewRow.Size = new System.Drawing.Size(113, 24);
+            this.btnNewRow.Text = "ردیف جدید";
+            this.btnNewRow.Click += new System.EventHandler(this.btnNewRow_Click);
+            // 
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(660, 8);
+            this.btnCancel.Location = new System.Drawing.Point(540, 8);
             this.btnCancel.Size = new System.Drawing.Size(113, 24);
             this.btnCancel.Text = " انصراف / خروج";
             // 
@@ -180,8 +192,13 @@ namespace ZenneNix.Template
                 e.Row["IsSent"] = false;
             };
             dgv.DataSource = Detail;
+            ListEntryForm_Load(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Hides TempKey and makes IsSent and Radif read-only. Every bind makes the columns anew,
+        /// and so does Mono once more before the form loads, so LoadList and Load both call it.
+        /// </summary>
         private void ListEntryForm_Load(object sender, EventArgs e)
         {
             dgv.Columns["TempKey"].Visible = false;
@@ -235,7 +252,8 @@ namespace ZenneNix.Template
             {
                 if (row.RowState == DataRowState.Deleted)
                 {
-                    da.Delete(_detailTable, (int)row["Radif", DataRowVersion.Original]);
+                    if (!true.Equals(row["IsSent", DataRowVersion.Original]))
+                        da.Delete(_detailTable, (int)row["Radif", DataRowVersion.Original]);
                     continue;
                 }
                 if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
@@ -256,6 +274,16 @@ namespace ZenneNix.Template
             }
             LoadList();
             FullMethod.updateRibbon();
+        }
+
+        private void btnNewRow_Click(object sender, EventArgs e)
+        {
+            DataRow row = Detail.NewRow();
+            Detail.Rows.Add(row);
+            foreach (DataGridViewRow gridRow in dgv.Rows)
+                if (((DataRowView)gridRow.DataBoundItem).Row == row)
+                    dgv.CurrentCell = gridRow.Cells[dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && !c.ReadOnly).Index];
+            dgv.Focus();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
