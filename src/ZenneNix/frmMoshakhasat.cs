@@ -110,19 +110,17 @@ namespace ZenneNix
             { "Tabeiat", "تابعیت", 0 }, { "MobileNo", "تلفن همراه", 11 }
         };
 
-        private readonly bool _afterSurvey;
         private DataRow _row;
 
         public frmMoshakhasat(bool afterSurvey)
         {
             InitializeComponent();
-            _afterSurvey = afterSurvey;
             _row = FullMethod.Moshakhasat().Rows[0];
             for (int i = 0; i < ShownFields.GetLength(0); i++)
                 AddField(ShownFields[i, 1], new TextBox { Name = ShownFields[i, 0], ReadOnly = true, Text = _row[ShownFields[i, 0]].ToString() });
-            cmbEdareKol.DataSource = FullMethod.EdareKol();
             cmbEdareKol.DisplayMember = "EdareKolName";
             cmbEdareKol.ValueMember = "EdareKolCode";
+            cmbEdareKol.DataSource = FullMethod.EdareKol();
             AddField("اداره کل امور مالیاتی", cmbEdareKol);
             AddField("استان", cmbOstan);
             AddField("شهر", cmbShahr);
@@ -162,18 +160,19 @@ namespace ZenneNix
 
         private void cmbEdareKol_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cmbOstan.DataSource = FullMethod.Ostan(Convert.ToString(cmbEdareKol.SelectedValue));
             cmbOstan.DisplayMember = "Ostan";
             cmbOstan.ValueMember = "OstanCode";
+            // With no tax office chosen (none saved yet) the province list stays empty.
+            cmbOstan.DataSource = cmbEdareKol.SelectedValue == null ? null : FullMethod.Ostan(Convert.ToString(cmbEdareKol.SelectedValue));
         }
 
         private void cmbOstan_SelectedIndexChanged(object sender, EventArgs e)
         {
             int ostanCode;
             int.TryParse(Convert.ToString(cmbOstan.SelectedValue), out ostanCode);
-            cmbShahr.DataSource = FullMethod.Shahr(ostanCode);
             cmbShahr.DisplayMember = "Shahr";
             cmbShahr.ValueMember = "ShahrCode";
+            cmbShahr.DataSource = FullMethod.Shahr(ostanCode);
         }
 
         /// <summary>

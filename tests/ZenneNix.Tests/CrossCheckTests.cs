@@ -1,3 +1,7 @@
+using System;
+using System.Data;
+using System.IO;
+using OfficeOpenXml;
 using Xunit;
 using ZenneNix.MyClass;
 
@@ -34,6 +38,28 @@ namespace ZenneNix.Tests
             Sample.Call(new FrmKharidSurvey(1), "SetDataKLharidDetailToGrid");
             Assert.True(Global.DoneForoush);
             Assert.True(Global.DoneKharid);
+        }
+
+        [Fact]
+        public void ErrorsExportToAnExcelFileNamedByListYearAndPeriod()
+        {
+            DataTable errors = new DataTable();
+            errors.Columns.Add("ردیف");
+            errors.Columns.Add("فروشنده");
+            errors.Columns.Add("شرح");
+            errors.Rows.Add("4", "کریمی", "کد اقتصادی اشتباه است,");
+            errors.Rows.Add("5", "شرکت نوآوران", "کدپستی اشتباه است,");
+            string folder = Path.Combine(Path.GetTempPath(), "excel-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            FullMethod.GenerateExcel(errors, "اشکال _ خرید", folder, "1394", "3");
+            using (ExcelPackage excel = new ExcelPackage(new FileInfo(Path.Combine(folder, "اشکال _ خرید_1394_3.xlsx"))))
+            {
+                ExcelWorksheet sheet = excel.Workbook.Worksheets["اشکال _ خرید"];
+                Assert.Equal(3, sheet.Dimension.End.Row);
+                Assert.Equal("شرح", sheet.Cells[1, 3].Value);
+                Assert.Equal("4", sheet.Cells[2, 1].Value);
+                Assert.Equal("کدپستی اشتباه است,", sheet.Cells[3, 3].Value);
+            }
         }
     }
 }

@@ -17,6 +17,7 @@ namespace ZenneNix.Tests
                 ComboBox edareKol = (ComboBox)form.Controls.Find("cmbEdareKol", true)[0];
                 ComboBox ostan = (ComboBox)form.Controls.Find("cmbOstan", true)[0];
                 ComboBox shahr = (ComboBox)form.Controls.Find("cmbShahr", true)[0];
+                Assert.Equal("", ostan.Text);
                 edareKol.SelectedValue = (byte)20;
                 Assert.Equal("اصفهان", ostan.Text);
                 shahr.SelectedValue = 2002100m;

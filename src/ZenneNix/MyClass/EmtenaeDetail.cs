@@ -9,6 +9,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using FarsiLibrary.Utils;
 
 
 namespace ZenneNix.MyClass

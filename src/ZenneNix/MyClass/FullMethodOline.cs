@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using FarsiLibrary.Utils;
 using System.Resources;
 using Microsoft.Win32;
 

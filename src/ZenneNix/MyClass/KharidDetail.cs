@@ -4,6 +4,7 @@
  * stays distinct from zero. StateCode and CityCode are plain int and read 0 when never set.
  * KharidDetailError holds the raw cell values as object, together with a string of error messages.
  */
+using FarsiLibrary.Utils;
 using System.Data.SqlClient;
 
 namespace ZenneNix.MyClass
