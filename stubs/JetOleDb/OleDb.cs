@@ -290,7 +290,8 @@ namespace System.Data.OleDb
 
         private static object ToNet(object value, Type type)
         {
-            if (value == null || value is DBNull) return DBNull.Value;
+            // A Jet Yes/No column holds no Null: what was never set reads as No.
+            if (value == null || value is DBNull) return type == typeof(bool) ? (object)false : DBNull.Value;
             if (type == typeof(string)) return Convert.ToString(value, CultureInfo.InvariantCulture);
             if (type == typeof(Guid)) return value is byte[] ? new Guid((byte[])value) : new Guid(value.ToString());
             if (type == typeof(bool) && value is string) return ((string)value).Trim() == "1" || bool.Parse((string)value);

@@ -16,8 +16,12 @@ namespace ZenneNix.Tests
         {
             Sample.Create();
             Sample.Run("delete from Kharid_Detail where Radif in (4, 5)");
+            // Yes/No fields never set (a row from the entry form) read as No, as in Access.
+            Sample.Run("update Kharid_Detail set Sarjam = null, Takhfif = null where Radif = 3");
             Global.DoneKharid = false;
+            FullMethod.Cancel = true; // a run that fails as a whole ends here with no message box
             Sample.Call(new FrmKharidSurvey(1), "SetDataKLharidDetailToGrid");
+            FullMethod.Cancel = false;
             Assert.True(Global.DoneKharid);
             Assert.Empty(Global.ListKharidDetailError);
             Assert.Equal(2001100, Sample.Query("select ForoushandeHozeh from Kharid_Detail where Radif = 2").Rows[0][0]);
