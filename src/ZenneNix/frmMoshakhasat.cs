@@ -39,7 +39,8 @@ namespace ZenneNix
             this.tblFields.ColumnCount = 2;
             this.tblFields.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tblFields.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblFields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tblFields.AutoSize = true;
+            this.tblFields.Dock = System.Windows.Forms.DockStyle.Top;
             this.tblFields.Name = "tblFields";
             this.tblFields.Padding = new System.Windows.Forms.Padding(10);
             // 
