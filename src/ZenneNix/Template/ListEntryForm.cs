@@ -209,7 +209,7 @@ namespace ZenneNix.Template
         private bool IsSentRow(int rowIndex)
         {
             DataRowView view = dgv.Rows[rowIndex].DataBoundItem as DataRowView;
-            return view != null && view.Row["IsSent"] is bool && (bool)view.Row["IsSent"];
+            return view != null && true.Equals(view.Row["IsSent"]);
         }
 
         private void dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
