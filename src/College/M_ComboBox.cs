@@ -84,7 +84,7 @@ namespace College
             base.OnKeyPress(e);
 
             // Codes 48 to 57 are the characters '0' to '9'. Text mode drops them; Nemeric mode
-            // keeps only them.
+            // keeps only them and backspace (8).
             if (TextMod.ToString() == "Text")
             {
                 if ((e.KeyChar >= 48 && e.KeyChar <= 57))
@@ -100,6 +100,10 @@ namespace College
                 if (!(e.KeyChar >= 48 && e.KeyChar <= 57))
                 {
                     e.Handled = true;
+                }
+                if (e.KeyChar == 8)
+                {
+                    e.Handled = false;
                 }
 
             }
@@ -122,10 +126,15 @@ namespace College
             ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             Font = new System.Drawing.Font("Tahoma", 10, System.Drawing.FontStyle.Bold);
 
-            // The required-value error is set only here, on leaving with an empty text.
+            // The required-value error is set only here, on leaving with an empty text, and
+            // cleared on leaving with a value.
             if (RequieredValues.ToString() == "Yes" & Text == "")
             {
                 ErrProviderRequiered.SetError(this, "این گزینه باید مقدار داشته باشد");
+            }
+            else
+            {
+                ErrProviderRequiered.SetError(this, "");
             }
         }
         //******************************

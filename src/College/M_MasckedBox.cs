@@ -3,7 +3,7 @@
  * keyboard input language from its Language setting, and filters keystrokes by TextMod. While
  * focused it shows a green background, red text and a larger Arial font. OnLeave puts back a white
  * background, black text and Tahoma, and shows an error icon when RequieredValues is Yes and the
- * box is empty. Clicking or entering the box selects all of its text.
+ * box is empty, or clears it otherwise. Clicking or entering the box selects all of its text.
  */
 using System;
 using System.ComponentModel;
@@ -115,6 +115,10 @@ namespace College
             if (RequieredValues.ToString() == "Yes" && this.Text == "")
             {
                 ErrProviderRequiered.SetError(this, "این گزینه باید مقدار داشته باشد");
+            }
+            else
+            {
+                ErrProviderRequiered.SetError(this, "");
             }
         }
         protected override void OnEnter(EventArgs e)

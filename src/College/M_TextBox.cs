@@ -150,12 +150,9 @@ namespace College
 
         private ErrorProvider ErrProviderRequiered = new ErrorProvider();
 
-        /// <summary>
-        /// The body is empty and base.OnClick is never called, so Click event handlers attached to
-        /// this box are not raised.
-        /// </summary>
         protected override void OnClick(EventArgs e)
         {
+            base.OnClick(e);
         }
     }
 }
