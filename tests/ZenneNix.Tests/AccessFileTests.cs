@@ -67,6 +67,8 @@ namespace ZenneNix.Tests
             Assert.Equal(80000000m, FullMethod.Mohasebat("Kharid_Detail", "Price", false));
             Assert.Equal(3000000m, FullMethod.Mohasebat("Kharid_Detail", "Price", true));
             Assert.Equal(30000000m, FullMethod.MohasebatEmtena("Emtenae_Detail", "KharidPrice", false));
+            Sample.Run("update Foroush_Detail set KharidarNationalCode = '' where Radif in (4, 6)");
+            Assert.Equal(2, FullMethod.tedadKhareji("Foroush_Detail"));
         }
 
         [Fact]

@@ -3,7 +3,8 @@
  * FullMethod checks run on Radif, KharidarAddress, KalaKhadamatName, KharidPrice and KharidDate.
  * Each check returns an empty string when the value passes and a message when it does not. Passing
  * values are copied into a new EmtenaeDetail, and failure messages are joined into one string. A
- * row with any message becomes an EmtenaeDetailError that is added to
+ * clean row's EmtenaeDetail goes to Global.ListEmtenaeDetail; a row with any message goes to
+ * Global.ListEmtenaeDetailWrong and becomes an EmtenaeDetailError that is added to
  * Global.ListEmtenaeDetailError.
  */
 using System;
@@ -167,9 +168,8 @@ namespace ZenneNix.MyClass
                 {
                     error = error + IsNumeric + ",";
                 }
-                // KharidarName gets no check; the cast needs a string cell, and a DBNull cell
-                // throws.
-                AddEmtenaeDetail.KharidarName = (string)dr["KharidarName"];
+                // KharidarName gets no check; a DBNull cell is stored as an empty string.
+                AddEmtenaeDetail.KharidarName = dr["KharidarName"].ToString();
 
                 IsNumeric = FullMethod.KharidarAddress(dr["KharidarAddress"].ToString());
                 if (IsNumeric == string.Empty)
@@ -212,6 +212,7 @@ namespace ZenneNix.MyClass
                 }
                 if (error == string.Empty)
                 {
+                    Global.ListEmtenaeDetail.Add(AddEmtenaeDetail);
                 }
                 else
                 {
@@ -225,6 +226,7 @@ namespace ZenneNix.MyClass
                         KharidarName=dr["KharidarName"],
                         Radif=dr["Radif"]
                     };
+                    Global.ListEmtenaeDetailWrong.Add(AddEmtenaeDetail);
                     Global.ListEmtenaeDetailError.Add(AddEmtenaeDetailError);
                 }
             }

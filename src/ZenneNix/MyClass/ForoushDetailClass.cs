@@ -26,7 +26,8 @@ namespace ZenneNix.MyClass
         /// <summary>
         /// Checks each row field by field. A FullMethod check returns an empty string when the
         /// value is valid; otherwise it returns an error text. Valid values are copied into a new
-        /// ForoushDetail, and a row with any error is added to Global.ListForoushDetailError.
+        /// ForoushDetail, which goes to Global.ListForoushDetail; a row with any error goes to
+        /// Global.ListForoushDetailWrong and is added to Global.ListForoushDetailError.
         /// </summary>
         public static void SetDataForoushDetailToList(DataTable data)
         {
@@ -128,7 +129,7 @@ namespace ZenneNix.MyClass
                 if (dr["KharidarName"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarName"].ToString().Trim()))
                     newForoush.KharidarName = (string)dr["KharidarName"];
 
-                newForoush.KharidarLastNameSherkatName = (string)dr["KharidarLastNameSherkatName"];
+                newForoush.KharidarLastNameSherkatName = dr["KharidarLastNameSherkatName"].ToString();
 
                 if (dr["KharidarEconomicNO"] != DBNull.Value && !string.IsNullOrEmpty(dr["KharidarEconomicNO"].ToString().Trim()))
                     newForoush.KharidarEconomicNO = (string)dr["KharidarEconomicNO"];
@@ -139,7 +140,7 @@ namespace ZenneNix.MyClass
                     newForoush.KharidarNationalCode = (string)dr["KharidarNationalCode"];
 
                 if (dr["HCKharidarType1Code"] != DBNull.Value && !string.IsNullOrEmpty(dr["HCKharidarType1Code"].ToString().Trim()))
-                    newForoush.HCKharidarType1Code = (int)dr["HCKharidarType1Code"];
+                    newForoush.HCKharidarType1Code = Convert.ToInt32(dr["HCKharidarType1Code"]);
 
                 // The state result feeds the city check, and both feed Hoze, so the order must
                 // stay state, then city, then Hoze.
@@ -182,8 +183,8 @@ namespace ZenneNix.MyClass
                     newForoush.KharidarHozeh = int.Parse(input);
                 }
 
-                // An error record is made only when at least one check failed; a clean row adds
-                // nothing to the global list.
+                // An error record is made only when at least one check failed; a clean row goes to
+                // the list of accepted rows.
                 if (str != string.Empty)
                 {
                     newError = new ForoushDetailError();
@@ -192,8 +193,11 @@ namespace ZenneNix.MyClass
                     newError.Radif = dr["Radif"];
                     newError.KharidarAddress = dr["KharidarAddress"];
                     newError.KharidarName = dr["KharidarName"];
+                    Global.ListForoushDetailWrong.Add(newForoush);
                     Global.ListForoushDetailError.Add(newError);
                 }
+                else
+                    Global.ListForoushDetail.Add(newForoush);
             }
 
         }

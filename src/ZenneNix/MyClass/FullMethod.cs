@@ -86,12 +86,13 @@ namespace ZenneNix.MyClass
             using (ExcelPackage excel = new ExcelPackage(newFile))
             {
                 var ws = excel.Workbook.Worksheets.Add(excelSheetName);
-                // Column titles from the DataTable go into row 1 and data starts at row 2.
+                // Column titles from the DataTable go into row 1 and data starts at row 2. For the
+                // four list sheets below two rows are inserted above them, so the Persian titles
+                // written into row 3 replace the column names and the data starts at row 4.
                 ws.Cells["A1"].LoadFromDataTable(dataToExcel, true);
-                // Rows 1 to 3 repeat on every printed page.
-                ws.PrinterSettings.RepeatRows = ws.Cells["1:3"];
                 if (excelSheetName == "فروش")
                 {
+                    ws.InsertRow(1, 2);
                     ws.Cells[3, 1].Value = "ردیف";
                     ws.Cells[3, 2].Value = "شرح کالا یا خدمات";
                     ws.Cells[3, 3].Value = "کدکالا";
@@ -117,9 +118,9 @@ namespace ZenneNix.MyClass
 
 
 
-                    // Rows.Count+1 covers the title row plus every data row, that is worksheet
-                    // rows 1 to Count+1.
-                    for (int i = 0; i < dataToExcel.Rows.Count + 1; i++)
+                    // From i = 2 to Rows.Count+2 covers the title row plus every data row, that is
+                    // worksheet rows 3 to Count+3.
+                    for (int i = 2; i < dataToExcel.Rows.Count + 3; i++)
                     {
                         // Boolean columns come out as "True"/"False" text, so the codes are
                         // recognized by substring in upper case. Unrecognized values are left
@@ -182,6 +183,7 @@ namespace ZenneNix.MyClass
                 }
                 else if (excelSheetName == "خرید")
                 {
+                    ws.InsertRow(1, 2);
                     ws.Cells[3, 1].Value = "ردیف";
                     ws.Cells[3, 2].Value = "شرح کالا یا خدمات";
                     ws.Cells[3, 3].Value = "کدکالا";
@@ -206,7 +208,7 @@ namespace ZenneNix.MyClass
                     ws.Cells[3, 22].Value = "تخفیف";
 
 
-                    for (int i = 0; i < dataToExcel.Rows.Count + 1; i++)
+                    for (int i = 2; i < dataToExcel.Rows.Count + 3; i++)
                     {
                         if (ws.Cells[i + 1, 4].Value.ToString().ToUpper().Contains("FALSE"))
                         {
@@ -263,6 +265,7 @@ namespace ZenneNix.MyClass
                 }
                 else if (excelSheetName == "قرارداد")
                 {
+                    ws.InsertRow(1, 2);
                     ws.Cells[3, 1].Value = "ردیف";
                     ws.Cells[3, 2].Value = "تاریخ قرارداد";
                     ws.Cells[3, 3].Value = "شماره قرارداد";
@@ -289,7 +292,7 @@ namespace ZenneNix.MyClass
                     ws.Cells[3, 24].Value = "نوع طرف قرارداد";
                     ws.Cells[3, 25].Value = "تخفیف";
 
-                    for (int i = 0; i < dataToExcel.Rows.Count + 1; i++)
+                    for (int i = 2; i < dataToExcel.Rows.Count + 3; i++)
                     {
                         if (ws.Cells[i + 1, 5].Value.ToString().ToUpper().Contains("FALSE"))
                         {
@@ -334,6 +337,7 @@ namespace ZenneNix.MyClass
                 }
                 else if (excelSheetName == "امتناع")
                 {
+                    ws.InsertRow(1, 2);
                     ws.Cells[3, 1].Value = "ردیف";
                     ws.Cells[3, 2].Value = "نام خریدار";
                     ws.Cells[3, 3].Value = "آدرس خریدار";
@@ -348,7 +352,7 @@ namespace ZenneNix.MyClass
                     ws.Cells[3, 12].Value = "نوع شخص";
                     ws.Cells[3, 13].Value = "تخفیف";
 
-                    for (int i = 0; i < dataToExcel.Rows.Count + 1; i++)
+                    for (int i = 2; i < dataToExcel.Rows.Count + 3; i++)
                     {
                         if (ws.Cells[i + 1, 7].Value.ToString().ToUpper().Contains("FALSE"))
                         {
@@ -382,6 +386,8 @@ namespace ZenneNix.MyClass
                         }
                     }
                 }
+                // Rows 1 to 3 repeat on every printed page.
+                ws.PrinterSettings.RepeatRows = ws.Cells["1:3"];
                 excel.Save();
             }
         }
@@ -1291,8 +1297,8 @@ namespace ZenneNix.MyClass
 
         public static bool CheckSeason(int p)
         {
-            // Seasons 1 to 5 are accepted, one more than the four Fasl values.
-            return p >= 1 && p <= 5;
+            // Seasons 1 to 4 are accepted, the four Fasl values.
+            return p >= 1 && p <= 4;
         }
 
         #endregion
@@ -1829,7 +1835,7 @@ namespace ZenneNix.MyClass
             if (TableName == "kharid_detail")
                 da.Createcommand("SELECT Count(HCForoushandeType1Code) AS Tedad FROM Kharid_Detail GROUP BY HCForoushandeType1Code, ForoushandeNationalCode, ForoushandeEconomicNO HAVING (HCForoushandeType1Code=2) AND (ForoushandeNationalCode='') AND (ForoushandeEconomicNO='')");
             if (TableName == "Foroush_Detail")
-                da.Createcommand("SELECT Count(HCKharidarType1Code) AS Tedad FROM Foroush_Detail GROUP BY HCKharidarType1Code, KharidarEconomicNO, KharidarNationalCode HAVING (HCKharidarType1Code=4) AND (KharidarEconomicNO='') AND (KharidarNationalCode='')");
+                da.Createcommand("SELECT Count(HCKharidarType1Code) AS Tedad FROM Foroush_Detail GROUP BY HCKharidarType1Code, KharidarEconomicNO, KharidarNationalCode HAVING (HCKharidarType1Code=3) AND (KharidarEconomicNO='') AND (KharidarNationalCode='')");
 
             return da.CmdExeScalar();
         }
@@ -2106,13 +2112,15 @@ namespace ZenneNix.MyClass
 
                     OleDbCommand SelectCommand = new OleDbCommand(SqlQuery, EdoConnection);
 
-                    // Selects a single column, so row 0 of the schema table describes that column.
-                    OleDbDataReader SelectReader = SelCom.ExecuteReader(CommandBehavior.SchemaOnly);
-                    DataTable _DataTable = SelectReader.GetSchemaTable();
-                    DataColumn _DataColumn = _DataTable.Columns["ColumnName"];
-                    DataColumn _DataColumn1 = _DataTable.Columns["DataType"];
+                    OleDbDataReader SelectReader = null;
                     try
                     {
+                        // Selects a single column, so row 0 of the schema table describes that
+                        // column.
+                        SelectReader = SelCom.ExecuteReader(CommandBehavior.SchemaOnly);
+                        DataTable _DataTable = SelectReader.GetSchemaTable();
+                        DataColumn _DataColumn = _DataTable.Columns["ColumnName"];
+                        DataColumn _DataColumn1 = _DataTable.Columns["DataType"];
                         // Running the select throws if the column does not exist, and that is
                         // reported as a column-name mismatch.
                         SelectCommand.ExecuteNonQuery();
@@ -2166,7 +2174,7 @@ namespace ZenneNix.MyClass
                             Res += "</tr>";
                         }
                     }
-                    SelectReader.Close();
+                    if (SelectReader != null) SelectReader.Close();
                     i += 1;
 
                 }

@@ -114,15 +114,23 @@ namespace ZenneNix.MyClass
 
                 #endregion
 
-                #region MaliatArzeshAfzoodeh Assign
+                #region MaliatArzeshAfzoodeh Check and assign
 
-                gharardadDetail.MaliatArzeshAfzoodeh = long.Parse(row["MaliatArzeshAfzoodeh"].ToString());
+                var strMaliatArzeshAfzoodeh = FullMethod.MaliatArzeshAfzoodeh(row["MaliatArzeshAfzoodeh"].ToString());
+                if (strMaliatArzeshAfzoodeh == string.Empty)
+                    gharardadDetail.MaliatArzeshAfzoodeh = long.Parse(row["MaliatArzeshAfzoodeh"].ToString());
+                else
+                    error += strMaliatArzeshAfzoodeh + ",";
 
                 #endregion
 
-                #region AvarezArzeshAfzoodeh Assign
+                #region AvarezArzeshAfzoodeh Check and assign
 
-                gharardadDetail.AvarezArzeshAfzoodeh = long.Parse(row["AvarezArzeshAfzoodeh"].ToString());
+                var strAvarezArzeshAfzoodeh = FullMethod.AvarezArzeshAfzoodeh(row["AvarezArzeshAfzoodeh"].ToString());
+                if (strAvarezArzeshAfzoodeh == string.Empty)
+                    gharardadDetail.AvarezArzeshAfzoodeh = long.Parse(row["AvarezArzeshAfzoodeh"].ToString());
+                else
+                    error += strAvarezArzeshAfzoodeh + ",";
 
                 #endregion
 
@@ -156,7 +164,8 @@ namespace ZenneNix.MyClass
                     if (!string.IsNullOrEmpty(row["TarafGaradadEconomicNO"].ToString().Trim()))
                         gharardadDetail.TarafGaradadEconomicNO = (string)row["TarafGaradadEconomicNO"];
 
-                    gharardadDetail.HCTarafGaradadTypeCode = int.Parse(row["HCTarafGaradadTypeCode"].ToString());
+                    if (strIdentifyTypeCode == string.Empty)
+                        gharardadDetail.HCTarafGaradadTypeCode = int.Parse(row["HCTarafGaradadTypeCode"].ToString());
                     if (!string.IsNullOrEmpty(row["TarafGaradadPostCode"].ToString()))
                         gharardadDetail.TarafGaradadPostCode = (string)row["TarafGaradadPostCode"];
                     else
@@ -241,7 +250,11 @@ namespace ZenneNix.MyClass
                 }
                 #endregion
 
-                if (error == string.Empty) continue;
+                if (error == string.Empty)
+                {
+                    Global.ListGharardadDetail.Add(gharardadDetail);
+                    continue;
+                }
 
                 var erro = new GharardadDetailError
                                {
@@ -251,6 +264,7 @@ namespace ZenneNix.MyClass
                                    TotalPrice = row["TotalPrice"],
                                    Radif = row["Radif"]
                                };
+                Global.ListGharardadDetailWrong.Add(gharardadDetail);
                 Global.ListGharardadDetailError.Add(erro);
             }
         }
@@ -325,9 +339,14 @@ namespace ZenneNix.MyClass
                 throw new ApplicationException("sqlCon object is null");
             }
             ConOpen();
-            int result = _sqlCmd.ExecuteNonQuery();
-            ConClose();
-            return result;
+            try
+            {
+                return _sqlCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                ConClose();
+            }
         }
 
         public DataTable ExecuteDataTable()
@@ -513,9 +532,14 @@ namespace ZenneNix.MyClass
                throw new ApplicationException("sqlCon object is null");
            }
            ConOpen();
-           int result = _sqlCmd.ExecuteNonQuery();
-           ConClose();
-           return result;
+           try
+           {
+               return _sqlCmd.ExecuteNonQuery();
+           }
+           finally
+           {
+               ConClose();
+           }
        }
 
        public int CmdExeScalar()
@@ -529,9 +553,14 @@ namespace ZenneNix.MyClass
                throw new ApplicationException("sqlCon object is null");
            }
            ConOpen();
-           var result = Convert.ToInt32(_sqlCmd.ExecuteScalar());
-           ConClose();
-           return result;
+           try
+           {
+               return Convert.ToInt32(_sqlCmd.ExecuteScalar());
+           }
+           finally
+           {
+               ConClose();
+           }
        }
 
        public string CmdExeScalar_str()
@@ -545,9 +574,14 @@ namespace ZenneNix.MyClass
                throw new ApplicationException("sqlCon object is null");
            }
            ConOpen();
-           var result = _sqlCmd.ExecuteScalar().ToString();
-           ConClose();
-           return result;
+           try
+           {
+               return _sqlCmd.ExecuteScalar().ToString();
+           }
+           finally
+           {
+               ConClose();
+           }
        }
 
 

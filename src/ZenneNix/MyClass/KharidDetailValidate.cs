@@ -3,8 +3,9 @@
  * copies accepted values into a fresh KharidDetail. A check's text result counts as a pass when it
  * is empty; otherwise it is appended to a comma-separated error string for that row. The state,
  * city and Hoze checks run in that order, and each later one receives the earlier outcomes as
- * flags. Rows whose error string is not empty are summarized in a KharidDetailError and appended
- * to the shared Global.ListKharidDetailError, which this code adds to but never clears.
+ * flags. A clean item is appended to Global.ListKharidDetail. Rows whose error string is not
+ * empty go to Global.ListKharidDetailWrong and are summarized in a KharidDetailError appended to
+ * the shared Global.ListKharidDetailError. This code adds to these lists but never clears them.
  */
 using System;
 using System.Linq;
@@ -144,13 +145,13 @@ namespace ZenneNix.MyClass
                         item.ForoushandeNationalCode = (string)dr["ForoushandeNationalCode"];
                     }
                 }
-                // When this cell is present and not blank, the direct cast overwrites the value
-                // parsed earlier, and it needs the column to hold an int.
+                // When this cell is present and not blank, it overwrites the value parsed earlier;
+                // Convert takes the Byte that the checked layout stores.
                 if (dr["HCForoushandeTypeCode"] != System.DBNull.Value)
                 {
                     if (!string.IsNullOrEmpty(dr["HCForoushandeTypeCode"].ToString().Trim()))
                     {
-                        item.HCForoushandeTypeCode = (int?)dr["HCForoushandeTypeCode"];
+                        item.HCForoushandeTypeCode = Convert.ToInt32(dr["HCForoushandeTypeCode"]);
                     }
                 }
                 // The state outcome is kept in IsCheckStateCode because the city and Hoze checks
@@ -202,11 +203,11 @@ namespace ZenneNix.MyClass
                 else
                     item.ForoushandeHozeh = int.Parse(DecMessage);
 
-                // Only rows with at least one message are reported; a clean item is not stored
-                // anywhere by this method.
+                // Only rows with at least one message are reported; a clean item is stored as
+                // accepted.
                 if (DecError == string.Empty)
                 {
-
+                    Global.ListKharidDetail.Add(item);
                 }
                 else
                 {
@@ -214,6 +215,7 @@ namespace ZenneNix.MyClass
                     // can still show cells that failed their checks.
                     kharidingError = new KharidDetailError { DecError = DecError, ForoushandeName = dr["ForoushandeName"], 
                                             Radif = dr["Radif"], ForoushandeAddress = dr["ForoushandeAddress"],Price=dr["Price"] };
+                    Global.ListKharidDetailWrong.Add(item);
                     Global.ListKharidDetailError.Add(kharidingError);
                 }
 
