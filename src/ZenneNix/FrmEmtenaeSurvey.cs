@@ -290,9 +290,12 @@ namespace ZenneNix
                                 KharidarName = row["KharidarName"],
                                 Radif = row["Radif"]
                             };
+                            Global.ListEmtenaeDetailWrong.Add(d);
                             // ReSharper disable once RedundantArgumentName
                             Global.ListEmtenaeDetailError.Add(item: error);
                         }
+                        else
+                            Global.ListEmtenaeDetail.Add(d);
                     }
 
                 // Any error leaves DoneEmtenae false and binds the error list to the grid. Header

@@ -277,7 +277,7 @@ namespace ZenneNix
                         if (row["HCKharidarType1Code"].ToString() == "1")
                             if (Convert.ToBoolean(row["Sarjam"]))
                                 DecError += "سرجمع یا نوع خریدار نامعتبر است,";
-                        RowForoushDetail.HCKharidarType1Code = int.Parse(row["HCKharidarType1Code"].ToString());
+                        RowForoushDetail.HCKharidarType1Code = Type1;
                         RowForoushDetail.Sarjam = Convert.ToBoolean(row["Sarjam"]);
                         RowForoushDetail.HCKharidarTypeCode = 0;
                         if (row["KalaKhadamatName"].ToString().Trim() == string.Empty)
@@ -413,9 +413,9 @@ namespace ZenneNix
                                 if (_HCYearCode >= 1392 || _HCFaslTypeCode == 4)
                                 {
                                     // The economic-number check gets the buyer type code minus
-                                    // one. Type 1 is passed as 0. The last name is passed along
-                                    // with it.
-                                    _Error = FullMethod.checkٍEconomicNo(row["KharidarEconomicNO"].ToString().Trim(), Convert.ToInt32(row["HCKharidarTypeCode"].ToString()) - 1, row["KharidarLastNameSherkatName"].ToString());
+                                    // one. Type 1 is passed as 0, and a blank code, already
+                                    // reported, as -1. The last name is passed along with it.
+                                    _Error = FullMethod.checkٍEconomicNo(row["KharidarEconomicNO"].ToString().Trim(), Type - 1, row["KharidarLastNameSherkatName"].ToString());
                                     if (_Error == string.Empty)
                                         RowForoushDetail.KharidarEconomicNO = row["KharidarEconomicNO"].ToString().Trim();
                                     else
@@ -524,11 +524,11 @@ namespace ZenneNix
                     else
                         DecError += _Error + ",";
 
-                    // Only failing rows are kept. A row with no errors adds nothing to any list
-                    // here.
+                    // A row with no errors goes to the accepted rows, a failing one to the
+                    // rejected rows and the error list.
                     if (DecError == string.Empty)
                     {
-
+                        Global.ListForoushDetail.Add(RowForoushDetail);
                     }
                     else
                     {
@@ -542,6 +542,7 @@ namespace ZenneNix
                         };
                         // Errors pile up in the shared list until SetDataForoushDetailToGrid
                         // clears it before the next run.
+                        Global.ListForoushDetailWrong.Add(RowForoushDetail);
                         Global.ListForoushDetailError.Add(_ForoushError);;
                        
                     }

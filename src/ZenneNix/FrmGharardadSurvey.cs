@@ -106,7 +106,7 @@ namespace ZenneNix
                     // code or economic number. The format checks below also run only under this
                     // same condition.
                     if ((Year >= 1392 || Fasl == 4) && (row["TarafGaradadNationalCode"].ToString().Trim() == string.Empty && row["TarafGaradadEconomicNO"].ToString().Trim() == string.Empty))
-                        Des += "کد/شناسه ملی و کد اقتصادی نامعتبر است";
+                        Des += "کد/شناسه ملی و کد اقتصادی نامعتبر است,";
                     else
                     {
                         if (row["TarafGaradadNationalCode"].ToString().Trim() != string.Empty)
@@ -141,9 +141,9 @@ namespace ZenneNix
                             if (Year >= 1392 || Fasl == 4)
                             {
                                 // The type code is passed one lower than it is stored, so a stored
-                                // 1 reaches the check as 0. A non-numeric type code throws here
-                                // and ends the whole run in the catch block.
-                                Em = FullMethod.checkٍEconomicNo(row["TarafGaradadEconomicNO"].ToString().Trim(), Convert.ToInt32(row["HCTarafGaradadTypeCode"].ToString()) - 1, row["TarafGharardadLastNameSherkatName"].ToString());
+                                // 1 reaches the check as 0; a blank or non-numeric code, reported
+                                // by its own check, reaches it as -1.
+                                Em = FullMethod.checkٍEconomicNo(row["TarafGaradadEconomicNO"].ToString().Trim(), HCTarafGaradadTypeCode - 1, row["TarafGharardadLastNameSherkatName"].ToString());
                                 if (Em == string.Empty)
                                     obj2.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
                                 else
@@ -311,9 +311,8 @@ namespace ZenneNix
                             obj2.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
                         }
                     }
-                    // A non-numeric type code throws here. The outer catch then reports a bad file
-                    // structure instead of listing the row.
-                    obj2.HCTarafGaradadTypeCode = int.Parse(row["HCTarafGaradadTypeCode"].ToString());
+                    // A blank or non-numeric type code, already reported above, is stored as 0.
+                    obj2.HCTarafGaradadTypeCode = HCTarafGaradadTypeCode;
                     Em = FullMethod.Check_PostCode(row["TarafGaradadPostCode"].ToString());
                     if (Em == string.Empty)
                     {
@@ -414,9 +413,12 @@ namespace ZenneNix
                         // The grid shows raw column values, not the validated fields, so rejected
                         // values appear as they were stored.
                         GharardadDetailError Obg = new GharardadDetailError { DecError = Des, GharardadSubject = row["GharardadSubject"], TarafGaradadAddress = row["TarafGaradadAddress"], TotalPrice = row["TotalPrice"], Radif = row["Radif"] };
+                        Global.ListGharardadDetailWrong.Add(obj2);
                         Global.ListGharardadDetailError.Add(Obg);
 
                     }
+                    else
+                        Global.ListGharardadDetail.Add(obj2);
                 }
                 // Any listed row clears the done flag and shows the grid, so the caller can refuse
                 // to send.

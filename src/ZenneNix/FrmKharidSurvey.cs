@@ -314,11 +314,9 @@ namespace ZenneNix
                         else
                             decError += "آدرس نامعتبر است,";
                         if (drow["ForoushandeLastNameSherkatName"].ToString().Trim() == string.Empty || drow["ForoushandeLastNameSherkatName"].ToString().Trim() == "سرجمع")
-                            Kharid.ForoushandeName = drow["ForoushandeLastNameSherkatName"].ToString();
+                            Kharid.ForoushandeLastNameSherkatName = drow["ForoushandeLastNameSherkatName"].ToString();
                         else
                             decError += "نام طرف دوم معامله نامعتبر است,";
-                        // This check also writes ForoushandeName, so a valid first name replaces
-                        // the value set just above.
                         if (drow["ForoushandeName"].ToString().Trim() == string.Empty)
                             Kharid.ForoushandeName = drow["ForoushandeName"].ToString();
                         else
@@ -391,10 +389,9 @@ namespace ZenneNix
                         }
                         // From year 1392, or in season 4 of any year, a seller needs at least a
                         // national code or an economic number. If both are blank the row fails and
-                        // neither one is checked further. This message has no trailing comma, so
-                        // the next message is joined straight onto it.
+                        // neither one is checked further.
                         if ((HCYearCode >= 1392 || HCFaslTypeCode == 4) && (drow["ForoushandeNationalCode"].ToString().Trim() == string.Empty && drow["ForoushandeEconomicNO"].ToString().Trim() == string.Empty))
-                            decError += "کد/شناسه ملی و کد اقتصادی نامعتبر است";
+                            decError += "کد/شناسه ملی و کد اقتصادی نامعتبر است,";
                         else
                         {
                             if (drow["ForoushandeNationalCode"].ToString().Trim() != string.Empty)
@@ -422,11 +419,10 @@ namespace ZenneNix
                                 if (HCYearCode >= 1392 || HCFaslTypeCode == 4)
                                 {
                                     // The seller type code is passed one lower here, so code 1
-                                    // goes in as 0 and code 2 as 1. Convert.ToInt32 throws on a
-                                    // non-numeric type code, which sends the whole run into the
-                                    // catch below.
+                                    // goes in as 0 and code 2 as 1; a blank or non-numeric code,
+                                    // already reported, goes in as -1.
                                     tmp = FullMethod.checkٍEconomicNo(drow["ForoushandeEconomicNO"].ToString().Trim(),
-                                        Convert.ToInt32(drow["HCForoushandeTypeCode"].ToString()) - 1,
+                                        inputForoushandeTypeCode - 1,
                                         drow["ForoushandeLastNameSherkatName"].ToString());
                                     if (tmp == string.Empty)
                                         Kharid.ForoushandeEconomicNO = drow["ForoushandeEconomicNO"].ToString().Trim();
@@ -543,15 +539,18 @@ namespace ZenneNix
                         // The error entry keeps the raw cell values, not the parsed ones, so
                         // rejected rows show in the grid exactly as stored.
                         KharidDetailError ki = new KharidDetailError() { DecError = decError, ForoushandeName = drow["ForoushandeLastNameSherkatName"], Radif = drow["Radif"], ForoushandeAddress = drow["ForoushandeAddress"], Price = drow["Price"] };
+                        Global.ListKharidDetailWrong.Add(Kharid);
                         Global.ListKharidDetailError.Add(ki);
                     }
+                    else
+                        Global.ListKharidDetail.Add(Kharid);
                 }
-                // DoneForoush is cleared whenever any purchase row fails. DoneKharid is set only
-                // when no row fails, after which the form closes with FlagExit false so the caller
-                // can go ahead.
+                // DoneKharid is cleared whenever any purchase row fails, and set only when no row
+                // fails, after which the form closes with FlagExit false so the caller can go
+                // ahead.
                 if (Global.ListKharidDetailError.Count > 0)
                 {
-                    Global.DoneForoush = false;
+                    Global.DoneKharid = false;
                     dgv.DataSource = Global.ListKharidDetailError;
                     SetChangeToGridForKharidDetail();
                 }

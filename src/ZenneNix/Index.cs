@@ -129,12 +129,13 @@ namespace ZenneNix
 
         /// <summary>
         /// Opens the form modally, so the caller resumes only after the user closes it. This is
-        /// what lets the cross-check handlers chain four forms in a fixed order. The form is not
-        /// disposed here.
+        /// what lets the cross-check handlers chain four forms in a fixed order. The form is
+        /// disposed once it is closed.
         /// </summary>
         void ShowForm(Form form)
         {
-            form.ShowDialog();
+            using (form)
+                form.ShowDialog();
         }
 
         /// <summary>
@@ -179,9 +180,9 @@ namespace ZenneNix
                     open.Title = "دیتابیس مورد نظر را انتخاب کنید";
                     if (open.ShowDialog() == DialogResult.OK)
                     {
-                        // string.EndsWith with a plain string compares case-sensitively, so a name
-                        // ending in .MDB is refused and the dialog reopens.
-                        if (open.FileName.EndsWith(".mdb") )
+                        // The extension is compared ignoring case, so .mdb and .MDB are both
+                        // accepted.
+                        if (open.FileName.EndsWith(".mdb", StringComparison.OrdinalIgnoreCase) )
                         {
                             MyClass.Global.AddressDataBase = open.FileName;
                             enteredDB = true;
@@ -191,7 +192,9 @@ namespace ZenneNix
                             MyClass.Zone z;
                             // Each Zone row is copied into a new MyClass.Zone with every column
                             // converted by ToString, so a DBNull cell becomes an empty string. The
-                            // rows are appended to the shared Global.ListZone.
+                            // shared Global.ListZone is emptied first, so a second pick does not
+                            // list every zone twice.
+                            MyClass.Global.ListZone.Clear();
                             foreach (DataRow dr in dt.Rows)
                             {
                                 z = new MyClass.Zone();
@@ -248,9 +251,9 @@ namespace ZenneNix
                 // *.mdb filter, so the user normally sees only Access files.
                 if (TTMS.ShowDialog() == DialogResult.OK)
                 {
-                    // Case-sensitive, as in toolStripMenuItem1_Click. A wrong extension shows an
+                    // Case is ignored, as in toolStripMenuItem1_Click. A wrong extension shows an
                     // error and loops back to the dialog.
-                    if (TTMS.FileName.EndsWith(".mdb"))
+                    if (TTMS.FileName.EndsWith(".mdb", StringComparison.OrdinalIgnoreCase))
                     {
 
                         // The path goes into Global before any DataAccess is built here, and the
@@ -330,11 +333,12 @@ namespace ZenneNix
                         // spaces; resetParameteres restores the title without the path.
                         this.Text = ("سامانه آفلاین دریافت اطلاعات مالیاتی-----ویرایش 4.0.1.3." + "                          " + TTMS.FileName);
                         // Zone rows are read after changeBank_2, _3, _4, _7 and _12 have inserted
-                        // theirs, so the list includes them. The rows are appended to
-                        // Global.ListZone; nothing in this method clears it first.
+                        // theirs, so the list includes them. Global.ListZone is emptied first, so
+                        // the zones of an earlier pick are not kept beside them.
                         _dataAccess.Createcommand("Select * from [Zone]");
                         DataTable dt = _dataAccess.ExecuteDataTable();
                         MyClass.Zone z;
+                        MyClass.Global.ListZone.Clear();
                         foreach (DataRow dr in dt.Rows)
                         {
                             z = new MyClass.Zone();

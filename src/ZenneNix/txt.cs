@@ -2,7 +2,7 @@
  * A numeric text box that shows Persian digits but exposes English digits through Text, and
  * rebuilds its whole content on every key down. OnKeyDown appends the digit, strips commas,
  * applies backspace and regroups with a mask. It then suppresses the native key press, so the box
- * never inserts characters itself. Value parses the English, comma-free text as an int; entering a
+ * never inserts characters itself. Value parses the English, comma-free text as a long; entering a
  * zero box clears it and leaving an empty one writes "0".
  */
 using System.Windows.Forms;
@@ -104,9 +104,9 @@ namespace ZenneNix
             {
                 if(this.SelectedText.Length > 0)
                 {
-                    // Replace removes every occurrence of the selected text from the comma-free
-                    // digits.
-                    _currentTypedValue = _currentTypedValue.Replace(this.SelectedText, string.Empty);
+                    // The selected span is cut out of the text by position, then the commas are
+                    // removed again.
+                    _currentTypedValue = SubtractCommas(Text.Remove(this.SelectionStart, this.SelectionLength));
                 }
                 else if(this.SelectionStart >= 0)
                 {
@@ -196,13 +196,13 @@ namespace ZenneNix
             return text;
         }
             
-        public int Value
+        public long Value
         {
             get
             {
-                // Converts back to English digits and strips commas before int.Parse, so "۱۲,۳۴۵"
-                // reads as 12345.
-                if(Text == "")return 0; else return int.Parse(SubtractCommas(FarsiLibrary.Utils.toEnglish.Convert(Text)));
+                // Converts back to English digits and strips commas before long.Parse, so "۱۲,۳۴۵"
+                // reads as 12345, and the ten digits of the longest mask fit.
+                if(Text == "")return 0; else return long.Parse(SubtractCommas(FarsiLibrary.Utils.toEnglish.Convert(Text)));
             }
             set
             {
@@ -214,7 +214,7 @@ namespace ZenneNix
             }
         }
 
-        private void PlaceValueInTextBox(int _value)
+        private void PlaceValueInTextBox(long _value)
         {
             string res = Convert.ToString(_value);
             // Only positive values are written; for a negative value the current text is left as

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using OfficeOpenXml;
 using Xunit;
 using ZenneNix.MyClass;
@@ -24,7 +25,21 @@ namespace ZenneNix.Tests
             FullMethod.Cancel = false;
             Assert.True(Global.DoneKharid);
             Assert.Empty(Global.ListKharidDetailError);
+            Assert.Equal(new int?[] { 1, 2, 3 }, Global.ListKharidDetail.Select(d => d.Radiff));
             Assert.Equal(2001100, Sample.Query("select ForoushandeHozeh from Kharid_Detail where Radif = 2").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ContractSurveyOverValidRowsKeepsTheCheckedRows()
+        {
+            Sample.Create();
+            Sample.Run("delete from Gharardad_Detail where Radif in (3, 4)");
+            Global.DoneGharardad = false;
+            FullMethod.Cancel = true;
+            Sample.Call(new FrmGharardadSurvey(1), "SetDataGharardadDetailToGrid");
+            FullMethod.Cancel = false;
+            Assert.True(Global.DoneGharardad);
+            Assert.Equal(new[] { 1, 2 }, Global.ListGharardadDetail.Select(d => d.Radif));
         }
 
         [Fact]
@@ -42,6 +57,29 @@ namespace ZenneNix.Tests
             Sample.Call(new FrmKharidSurvey(1), "SetDataKLharidDetailToGrid");
             Assert.True(Global.DoneForoush);
             Assert.True(Global.DoneKharid);
+        }
+
+        [Fact]
+        public void DetailTableChecksKeepAcceptedRowsAndListTheRestWithoutStopping()
+        {
+            Sample.Create();
+            Sample.Run("update Foroush_Detail set KharidarLastNameSherkatName = null where Radif = 2");
+            Sample.Run("update Emtenae_Detail set KharidarName = null where Radif = 2");
+            Sample.Run("update Gharardad_Detail set MaliatArzeshAfzoodeh = null, HCTarafGaradadTypeCode = null where Radif = 2");
+            Global.ListForoushDetail.Clear();
+            Global.ListKharidDetail.Clear();
+            Global.ListEmtenaeDetail.Clear();
+            Global.ListGharardadDetail.Clear();
+            Global.ListGharardadDetailError.Clear();
+            ForoushDetailValidate.SetDataForoushDetailToList(Sample.Query("select * from Foroush_Detail"));
+            KharidDetailValidate.SetDataKharidDetailToList(Sample.Query("select * from Kharid_Detail"));
+            EmtenaeDetailValidate.SetDataEmtenaeDetailToList(Sample.Query("select * from Emtenae_Detail"));
+            GharardadDetailValidate.SetDataGharardadDetailToList(Sample.Query("select * from Gharardad_Detail"));
+            Assert.Equal(new int?[] { 1, 2, 4, 6 }, Global.ListForoushDetail.Select(d => d.Radiff));
+            Assert.Equal(new int?[] { 1, 2, 3, 4 }, Global.ListKharidDetail.Select(d => d.Radiff));
+            Assert.Equal(new[] { 1, 2, 3 }, Global.ListEmtenaeDetail.Select(d => d.Radif));
+            Assert.Equal(new[] { 1, 3 }, Global.ListGharardadDetail.Select(d => d.Radif));
+            Assert.Equal(new object[] { 2, 4 }, Global.ListGharardadDetailError.Select(d => d.Radif));
         }
 
         [Fact]
@@ -63,6 +101,21 @@ namespace ZenneNix.Tests
                 Assert.Equal("شرح", sheet.Cells[1, 3].Value);
                 Assert.Equal("4", sheet.Cells[2, 1].Value);
                 Assert.Equal("کدپستی اشتباه است,", sheet.Cells[3, 3].Value);
+            }
+
+            DataTable refusals = new DataTable();
+            for (int c = 1; c <= 13; c++) refusals.Columns.Add("c" + c);
+            refusals.Rows.Add("1", "فروشگاه نور", "", "", "", "7000000", "False", "", "", "", "", "1", "False");
+            refusals.Rows.Add("2", "شرکت سپید", "", "", "", "18000000", "True", "", "", "", "", "2", "False");
+            FullMethod.GenerateExcel(refusals, "امتناع", folder, "1395", "4");
+            using (ExcelPackage excel = new ExcelPackage(new FileInfo(Path.Combine(folder, "امتناع_1395_4.xlsx"))))
+            {
+                ExcelWorksheet sheet = excel.Workbook.Worksheets["امتناع"];
+                Assert.Equal("نام خریدار", sheet.Cells[3, 2].Value);
+                Assert.Equal("فروشگاه نور", sheet.Cells[4, 2].Value);
+                Assert.Equal("شرکت سپید", sheet.Cells[5, 2].Value);
+                Assert.Equal("برگشتی می باشد", sheet.Cells[5, 7].Value);
+                Assert.Equal("حقوقی غیر دولتی", sheet.Cells[5, 12].Value);
             }
         }
     }

@@ -59,6 +59,7 @@ namespace ZenneNix.Template
         protected override void OnLeave(EventArgs e)
         {
             this.BackColor = Color.White;
+            base.OnLeave(e);
         }      
     }
 }

@@ -1,8 +1,8 @@
 /*
  * Base form of the survey forms: a fixed dialog in the program's font and reading direction,
  * centred on its owner. The forms that derive from it declare their own components and Dispose.
- * All of them share one Font: Index shows them with ShowDialog and never disposes them, and under
- * Mono a form's finalizer must not free a Font that a form it owns still lays out with.
+ * All of them share one Font: not every form that Index shows with ShowDialog is disposed, and
+ * under Mono a form's finalizer must not free a Font that a form it owns still lays out with.
  */
 using System.Drawing;
 using System.Windows.Forms;
