@@ -415,7 +415,7 @@ namespace ZenneNix
                                     // The economic-number check gets the buyer type code minus
                                     // one. Type 1 is passed as 0, and a blank code, already
                                     // reported, as -1. The last name is passed along with it.
-                                    _Error = FullMethod.checkٍEconomicNo(row["KharidarEconomicNO"].ToString().Trim(), Type - 1, row["KharidarLastNameSherkatName"].ToString());
+                                    _Error = FullMethod.checkEconomicNo(row["KharidarEconomicNO"].ToString().Trim(), Type - 1, row["KharidarLastNameSherkatName"].ToString());
                                     if (_Error == string.Empty)
                                         RowForoushDetail.KharidarEconomicNO = row["KharidarEconomicNO"].ToString().Trim();
                                     else

@@ -143,7 +143,7 @@ namespace ZenneNix
                                 // The type code is passed one lower than it is stored, so a stored
                                 // 1 reaches the check as 0; a blank or non-numeric code, reported
                                 // by its own check, reaches it as -1.
-                                Em = FullMethod.checkٍEconomicNo(row["TarafGaradadEconomicNO"].ToString().Trim(), HCTarafGaradadTypeCode - 1, row["TarafGharardadLastNameSherkatName"].ToString());
+                                Em = FullMethod.checkEconomicNo(row["TarafGaradadEconomicNO"].ToString().Trim(), HCTarafGaradadTypeCode - 1, row["TarafGharardadLastNameSherkatName"].ToString());
                                 if (Em == string.Empty)
                                     obj2.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
                                 else

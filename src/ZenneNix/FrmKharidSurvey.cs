@@ -421,7 +421,7 @@ namespace ZenneNix
                                     // The seller type code is passed one lower here, so code 1
                                     // goes in as 0 and code 2 as 1; a blank or non-numeric code,
                                     // already reported, goes in as -1.
-                                    tmp = FullMethod.checkٍEconomicNo(drow["ForoushandeEconomicNO"].ToString().Trim(),
+                                    tmp = FullMethod.checkEconomicNo(drow["ForoushandeEconomicNO"].ToString().Trim(),
                                         inputForoushandeTypeCode - 1,
                                         drow["ForoushandeLastNameSherkatName"].ToString());
                                     if (tmp == string.Empty)

@@ -41,11 +41,11 @@ namespace ZenneNix.Tests
             Assert.Equal("", FullMethod.KharidarEconomicNO("411199887766"));
             Assert.Equal("", FullMethod.KharidarEconomicNO("4111998877661234"));
             Assert.NotEqual("", FullMethod.KharidarEconomicNO("41119988776"));
-            Assert.Equal("", FullMethod.checkٍEconomicNo("511122334455", 0, "علی"));
-            Assert.NotEqual("", FullMethod.checkٍEconomicNo("411122334455", 0, "علی"));
-            Assert.Equal("", FullMethod.checkٍEconomicNo("411122334455", 1, "شرکت"));
-            Assert.NotEqual("", FullMethod.checkٍEconomicNo("511111111133", 0, "علی"));
-            Assert.Equal("", FullMethod.checkٍEconomicNo("511111111133", 0, "شرکت نمونه"));
+            Assert.Equal("", FullMethod.checkEconomicNo("511122334455", 0, "علی"));
+            Assert.NotEqual("", FullMethod.checkEconomicNo("411122334455", 0, "علی"));
+            Assert.Equal("", FullMethod.checkEconomicNo("411122334455", 1, "شرکت"));
+            Assert.NotEqual("", FullMethod.checkEconomicNo("511111111133", 0, "علی"));
+            Assert.Equal("", FullMethod.checkEconomicNo("511111111133", 0, "شرکت نمونه"));
         }
 
         [Fact]

@@ -492,9 +492,9 @@ namespace ZenneNix.MyClass
 
         #endregion
 
-        #region "checkٍEconomicNo(string code, int MoadyType)"
+        #region "checkEconomicNo(string code, int MoadyType)"
 
-        public static string checkٍEconomicNo(string code, int MoadyType,string Name)
+        public static string checkEconomicNo(string code, int MoadyType,string Name)
         {
             try
             {
