@@ -94,8 +94,7 @@ namespace ZenneNix
                 Int16 t_FaslYaMah = 0;
                 bool f = false;
 
-                DataTable dt1 = new DataTable();
-                dt1 = Emtena();
+                DataTable dt1 = Emtena();
                 if (dt1.Rows.Count > 0)
                 {
                     // Only the first Emtenae row supplies the report year and month. Both must
@@ -241,7 +240,7 @@ namespace ZenneNix
                         // This flag is passed to the city check, so the city code is judged
                         // knowing whether the state code passed.
                         bool _resultStateCode=false;
-                        string errStateCode = FullMethod.StateCode((string)row["StateCode"].ToString());
+                        string errStateCode = FullMethod.StateCode(row["StateCode"].ToString());
                         if (errStateCode == string.Empty)
                         {
                             d.StateCode =Convert.ToInt16(row["StateCode"]);
@@ -254,7 +253,7 @@ namespace ZenneNix
                         }
 
                         bool _resultCityCode = false;
-                        string errCityCode = FullMethod.CityCode((string)row["CityCode"].ToString(), _resultStateCode);
+                        string errCityCode = FullMethod.CityCode(row["CityCode"].ToString(), _resultStateCode);
                         if (errCityCode == string.Empty)
                         {
                             d.CityCode = (Int32)row["CityCode"];
@@ -266,7 +265,7 @@ namespace ZenneNix
                             _resultCityCode = false;
                         }
 
-                        string errHCKharidarTypeCode = FullMethod.HCKharidarTypeCode((string)row["HCKharidarTypeCode"].ToString());
+                        string errHCKharidarTypeCode = FullMethod.HCKharidarTypeCode(row["HCKharidarTypeCode"].ToString());
                         if (errHCKharidarTypeCode == string.Empty)
                         {
                             d.HCKharidarTypeCode = int.Parse(row["HCKharidarTypeCode"].ToString());
@@ -291,8 +290,7 @@ namespace ZenneNix
                                 Radif = row["Radif"]
                             };
                             Global.ListEmtenaeDetailWrong.Add(d);
-                            // ReSharper disable once RedundantArgumentName
-                            Global.ListEmtenaeDetailError.Add(item: error);
+                            Global.ListEmtenaeDetailError.Add(error);
                         }
                         else
                             Global.ListEmtenaeDetail.Add(d);
@@ -359,16 +357,15 @@ namespace ZenneNix
             Security._FaslYaMah = string.Empty;
             Security._Tedad = 0;
             Security._Tedad_Sent = 0;
-            Security._Mablagh = (decimal)0;
-            Security._MAA = (decimal)0;
-            Security._ASH = (decimal)0;
-            Security._MM = (decimal)0;
-            Security._MB = (decimal)0;
-            Security._AAB = (decimal)0;
-            Security._AB = (decimal)0;
-            Security._MMB = (decimal)0;
-            DataTable dt=new DataTable();
-            dt=Emtena();
+            Security._Mablagh = 0;
+            Security._MAA = 0;
+            Security._ASH = 0;
+            Security._MM = 0;
+            Security._MB = 0;
+            Security._AAB = 0;
+            Security._AB = 0;
+            Security._MMB = 0;
+            DataTable dt = Emtena();
             if (dt.Rows.Count > 0)
             {
                 Security._Sal = dt.Rows[0]["HCYearCode"].ToString();
@@ -410,11 +407,9 @@ namespace ZenneNix
             // When tpCall is 2, only rows not yet sent are checked. Any other value checks the
             // whole table.
             _dataAccess.Createcommand("select * from Emtenae_Detail "+ newSelectCommand);
-            DataEmtenaDetail = new DataTable();
             DataEmtenaDetail = _dataAccess.ExecuteDataTable();
 
             _dataAccess.Createcommand("select * from Emtenae_Detail");
-            DataEmtenaDetail2 = new DataTable();
             DataEmtenaDetail2 = _dataAccess.ExecuteDataTable();
             // The rows checked here are the filtered set. The unfiltered copy above is read only
             // in the empty branch below.
@@ -456,8 +451,7 @@ namespace ZenneNix
             // This counts every row in Emtenae_Detail, sent or not.
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Emtenae_Detail");
-            DataTable newdt = new DataTable();
-            newdt = _dataAccess.ExecuteDataTable();
+            DataTable newdt = _dataAccess.ExecuteDataTable();
             return newdt.Rows.Count;
         }
         public int Tedad_Sent()
@@ -465,8 +459,7 @@ namespace ZenneNix
             _dataAccess = new DataAccess();
             // This counts only rows already marked as sent.
             _dataAccess.Createcommand("select * from Emtenae_Detail where IsSent = true");
-            DataTable newdt = new DataTable();
-            newdt = _dataAccess.ExecuteDataTable();
+            DataTable newdt = _dataAccess.ExecuteDataTable();
             return newdt.Rows.Count;
         }
 
@@ -474,8 +467,7 @@ namespace ZenneNix
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Emtenae");
-            DataTable newdt = new DataTable();
-            return newdt = _dataAccess.ExecuteDataTable();
+            return _dataAccess.ExecuteDataTable();
         }
         /// <summary>
         /// ( بررسی امتناع ) متن هاي مورد نظر گريد مربوطه

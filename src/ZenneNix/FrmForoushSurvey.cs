@@ -222,8 +222,7 @@ namespace ZenneNix
                 short _HCYearCode = 0;
                 short _HCFaslTypeCode = 0;
                 bool _go = false;
-                DataTable tbl2 = new DataTable();
-                tbl2 = Foroush();
+                DataTable tbl2 = Foroush();
                 if (tbl2.Rows.Count > 0)
                 {
                     // Year and season come from the first Foroush row only. Both must parse as
@@ -543,7 +542,7 @@ namespace ZenneNix
                         // Errors pile up in the shared list until SetDataForoushDetailToGrid
                         // clears it before the next run.
                         Global.ListForoushDetailWrong.Add(RowForoushDetail);
-                        Global.ListForoushDetailError.Add(_ForoushError);;
+                        Global.ListForoushDetailError.Add(_ForoushError);
                        
                     }
 
@@ -611,8 +610,7 @@ namespace ZenneNix
            
 
            
-            DataTable tbl2 = new DataTable();
-            tbl2 = Foroush();
+            DataTable tbl2 = Foroush();
             if (tbl2.Rows.Count > 0)
             {
                 Security._Sal = tbl2.Rows[0]["HCYearCode"].ToString();
@@ -682,24 +680,21 @@ namespace ZenneNix
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Foroush_Detail");
-            DataTable _Tbl = new DataTable();
-            _Tbl = _dataAccess.ExecuteDataTable();
+            DataTable _Tbl = _dataAccess.ExecuteDataTable();
             return _Tbl.Rows.Count;
         }
         public int Tedad_Sent()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Foroush_Detail where isSent = True");
-            DataTable _Tbl = new DataTable();
-            _Tbl = _dataAccess.ExecuteDataTable();
+            DataTable _Tbl = _dataAccess.ExecuteDataTable();
             return _Tbl.Rows.Count;
         }
         public DataTable Foroush()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Foroush");
-            DataTable _Tbl = new DataTable();
-            return _Tbl = _dataAccess.ExecuteDataTable();
+            return _dataAccess.ExecuteDataTable();
         }
         private void SetChangeToGridForForoushDetail()
         {

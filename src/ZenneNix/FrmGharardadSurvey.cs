@@ -47,8 +47,7 @@ namespace ZenneNix
                 short Year = 0;
                 short Fasl = 0;
                 bool Flg = false;
-                DataTable dt = new DataTable();
-                dt = Gharardad();
+                DataTable dt = Gharardad();
                 if (dt.Rows.Count > 0)
                 {
                     // Year and season come only from the first row of the header table. An empty
@@ -482,8 +481,7 @@ namespace ZenneNix
             Security._MMB = 0;
 
 
-            DataTable dt = new DataTable();
-            dt = Gharardad();
+            DataTable dt = Gharardad();
             if (dt.Rows.Count > 0)
             {
                 Security._Sal = dt.Rows[0]["HCYearCode"].ToString();
@@ -555,24 +553,21 @@ namespace ZenneNix
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Gharardad_Detail");
-            DataTable dt = new DataTable();
-            dt = _dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             return dt.Rows.Count;
         }
         public int Tedad_Sent()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Gharardad_Detail where IsSent = true");
-            DataTable dt = new DataTable();
-            dt = _dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             return dt.Rows.Count;
         }
         public DataTable Gharardad()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Gharardad");
-            DataTable dt = new DataTable();
-            return dt = _dataAccess.ExecuteDataTable();
+            return _dataAccess.ExecuteDataTable();
         }
         private void SetChangeToGridForGharardadDetail()
         {

@@ -242,8 +242,7 @@ namespace ZenneNix
                 short HCYearCode = 0;
                 short HCFaslTypeCode = 0;
                 bool FlagEng = false;
-                DataTable dt = new DataTable();
-                dt = Kharid();
+                DataTable dt = Kharid();
                 if (dt.Rows.Count > 0)
                 {
                     // FlagEng turns true only when the first row of Kharid parses as two shorts
@@ -602,8 +601,7 @@ namespace ZenneNix
             Security._AAB = 0;
             Security._AB = 0;
             Security._MMB = 0;
-            DataTable dt = new DataTable();
-            dt = Kharid();
+            DataTable dt = Kharid();
             if (dt.Rows.Count > 0)
             {
                 Security._Sal = dt.Rows[0]["HCYearCode"].ToString();
@@ -681,24 +679,21 @@ namespace ZenneNix
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Kharid_Detail");
-            DataTable dt = new DataTable();
-            dt = _dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             return dt.Rows.Count;
         }
         public int Tedad_Sent()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Kharid_Detail Where Issent= true");
-            DataTable dt = new DataTable();
-            dt = _dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             return dt.Rows.Count;
         }
         public DataTable Kharid()
         {
             _dataAccess = new DataAccess();
             _dataAccess.Createcommand("select * from Kharid");
-            DataTable dt = new DataTable();
-            return dt = _dataAccess.ExecuteDataTable();
+            return _dataAccess.ExecuteDataTable();
         }
        
         /// <summary>

@@ -403,10 +403,9 @@ namespace ZenneNix
         {
             try
             {
-            DataTable dt=new DataTable();
             string strSql = "select * from Moshakhasat";
             _dataAccess.Createcommand(strSql);
-            dt = _dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             if (dt.Rows.Count > 0)
             {
                 // Only row 0 is examined; any further rows have no effect on the result.
@@ -444,8 +443,7 @@ namespace ZenneNix
             // TableName is pasted into the SQL text, so it must be a plain table name; the four
             // callers pass fixed literals.
             _dataAccess.Createcommand("select Count(1) from "+ TableName + " where IsSent=false");
-            DataTable dt = new DataTable();
-            dt=_dataAccess.ExecuteDataTable();
+            DataTable dt = _dataAccess.ExecuteDataTable();
             // Count(1) yields a single cell, converted through ToString and int.Parse; a parse
             // failure also falls into the catch and returns 0.
             if (int.Parse(dt.Rows[0][0].ToString()) > 0)

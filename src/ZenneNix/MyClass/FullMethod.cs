@@ -57,13 +57,9 @@ namespace ZenneNix.MyClass
 
         public static DataTable Moshakhasat()
         {
-            decimal n = 0;
             DataAccess da = new DataAccess();
-            da = new DataAccess();
             da.Createcommand("select * from Moshakhasat");
-            DataTable dt = new DataTable();
-            dt = da.ExecuteDataTable();
-            return dt;
+            return da.ExecuteDataTable();
         }
 
         #endregion
@@ -400,11 +396,9 @@ namespace ZenneNix.MyClass
         {
             decimal jam = 0;
             DataAccess da = new DataAccess();
-            da = new DataAccess();
             // The bool is concatenated as True/False into the SQL text.
             da.Createcommand("select * from " + Table + " where BargashtType = " + Type);
-            DataTable dt = new DataTable();
-            dt = da.ExecuteDataTable();
+            DataTable dt = da.ExecuteDataTable();
 
             decimal test;
 
@@ -422,10 +416,8 @@ namespace ZenneNix.MyClass
         {
             decimal jam = 0;
             DataAccess da = new DataAccess();
-            da = new DataAccess();
             da.Createcommand("select * from " + Table + " where BargashtType = " + Type);
-            DataTable dt = new DataTable();
-            dt = da.ExecuteDataTable();
+            DataTable dt = da.ExecuteDataTable();
 
             decimal test;
 
@@ -1382,7 +1374,6 @@ namespace ZenneNix.MyClass
             try
             {
                 DataAccess da = new DataAccess();
-                da = new DataAccess();
                 // Only state codes greater than 0 are listed, with one row per state.
                 da.Createcommand(
                     "SELECT [Zone].[OstanCode], [Zone].[Ostan] FROM [Zone] where [OstanCode]>0 GROUP BY [Zone].[OstanCode], [Zone].[Ostan] ORDER BY [Zone].[Ostan];");
@@ -1406,7 +1397,6 @@ namespace ZenneNix.MyClass
             try
             {
                 DataAccess da = new DataAccess();
-                da = new DataAccess();
                 da.Createcommand(
                     "SELECT [Zone].OstanCode, [Zone].Ostan FROM [Zone] INNER JOIN EdareKol ON [Zone].OstanCode = EdareKol.OstanCode  GROUP BY [Zone].OstanCode, [Zone].Ostan, EdareKol.EdareKolCode HAVING (((EdareKol.EdareKolCode)=" + OstanCode + ")) ORDER BY [Zone].Ostan; ");
                 dt = da.ExecuteDataTable();
@@ -1429,7 +1419,6 @@ namespace ZenneNix.MyClass
             try
             {
                 DataAccess da = new DataAccess();
-                da = new DataAccess();
                 // Cities are those whose code starts with the given two-digit state and does not
                 // end in 00000. Codes ending in 00000 are excluded.
                 da.Createcommand("SELECT [ShahrCode] ,[Shahr]  FROM [Zone]  WHERE LEFT ([ShahrCode] ,2)=" + StartDigit +
@@ -1450,7 +1439,6 @@ namespace ZenneNix.MyClass
         #region "EmptyLine(DataTable data)"
         public static DataTable EmptyLine(DataTable data)
         {
-            DataRow r = data.NewRow();
             // Appends one row with all fields null to the end of the table, and returns that same
             // table.
             data.Rows.Add();
@@ -1468,9 +1456,8 @@ namespace ZenneNix.MyClass
             try
             {
                 DataAccess da = new DataAccess();
-                da = new DataAccess();
                 da.Createcommand("SELECT * from Edarekol ORDER BY EdareKolName;");
-                return dt = da.ExecuteDataTable();
+                return da.ExecuteDataTable();
             }
             catch (Exception)
             {
@@ -1930,7 +1917,7 @@ namespace ZenneNix.MyClass
                     FirstDigit = 0;
                 else
                     FirstDigit = (10 - (SumDigits % 10));
-                if (FirstDigit.ToString() == PCode.Substring((int)(PCode.Length - 1), 1))
+                if (FirstDigit.ToString() == PCode.Substring(PCode.Length - 1, 1))
                     return true;
                     
                     return false;
@@ -1947,11 +1934,9 @@ namespace ZenneNix.MyClass
         public static string CheckStructureTableOffline(String tablename, OleDbConnection OleconTaxpayer )
         {
 
-            OleDbConnection EdoConnection = new OleDbConnection();
-            EdoConnection = OleconTaxpayer;
+            OleDbConnection EdoConnection = OleconTaxpayer;
 
             String SqlQuery = "";
-            String Tablename = "";
             String[] arrCompareGozaresh = null;
             String[] arrType = null;
 
@@ -2071,11 +2056,7 @@ namespace ZenneNix.MyClass
             OleDbCommand SelCom = new OleDbCommand();
             SelCom.Connection = OleconTaxpayer;
 
-            DataTable Tables = new DataTable();
-
-            object[] Criteria = null;
-
-            Tables = EdoConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, Criteria);
+            DataTable Tables = EdoConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
             int TableIx = 0;
 
             for (int i = 0; i < Tables.Rows.Count; i++)
@@ -2119,14 +2100,13 @@ namespace ZenneNix.MyClass
                         // column.
                         SelectReader = SelCom.ExecuteReader(CommandBehavior.SchemaOnly);
                         DataTable _DataTable = SelectReader.GetSchemaTable();
-                        DataColumn _DataColumn = _DataTable.Columns["ColumnName"];
                         DataColumn _DataColumn1 = _DataTable.Columns["DataType"];
                         // Running the select throws if the column does not exist, and that is
                         // reported as a column-name mismatch.
                         SelectCommand.ExecuteNonQuery();
 
 
-                        if (_DataTable.Rows[0][_DataColumn1].ToString() != arrType[i].ToString())
+                        if (_DataTable.Rows[0][_DataColumn1].ToString() != arrType[i])
                         {
                             // The table header is written once, before the first mismatch row.
                             if (Res.Length == 0)
@@ -2144,7 +2124,7 @@ namespace ZenneNix.MyClass
                                 Res += "<tr>";
                                 Res += "<td " + ValueTd + "> " + tablename + "</td> ";
                                 Res += "<td " + ValueTd + "> " + dr + "</td> ";
-                                Res += "<td " + ValueTd + "> " + ChangeTypeName(arrType[i].ToString()) + "</td> ";
+                                Res += "<td " + ValueTd + "> " + ChangeTypeName(arrType[i]) + "</td> ";
                                 Res += "<td " + ValueTd + "> " + ChangeTypeName(_DataTable.Rows[0][_DataColumn1].ToString()) + "</td> ";
                                 Res += "<td " + ValueTd + "> نوع ستون  مغایرت دارد</td> ";
                                 Res += "</tr>";
@@ -2168,7 +2148,7 @@ namespace ZenneNix.MyClass
                             Res += "<tr>";
                             Res += "<td " + ValueTd + "> " + tablename + "</td> ";
                             Res += "<td " + ValueTd + "> " + dr + "</td> ";
-                            Res += "<td " + ValueTd + "> " + ChangeTypeName(arrType[i].ToString()) + "</td> ";
+                            Res += "<td " + ValueTd + "> " + ChangeTypeName(arrType[i]) + "</td> ";
                             Res += "<td " + ValueTd + "> - </td> ";
                             Res += "<td " + ValueTd + "> نام  ستون  مغایرت دارد</td> ";
                             Res += "</tr>";
@@ -2283,7 +2263,6 @@ namespace ZenneNix.MyClass
                 frm.ribbon_Gharardad = "";
 
                 DataAccess da = new DataAccess();
-                da = new DataAccess();
 
                 string vFasl = " نامشخص ";
                 string vSal = " نامشخص ";
@@ -2300,7 +2279,7 @@ namespace ZenneNix.MyClass
                     {
                         if (dt.Rows[0]["HCFaslTypeCode"].ToString().Trim() != "")
                         {
-                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString(); ;
+                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString();
                         }
                         if (dt.Rows[0]["HCYearCode"].ToString().Trim() != "")
                         {
@@ -2337,7 +2316,7 @@ namespace ZenneNix.MyClass
                     {
                         if (dt.Rows[0]["HCFaslTypeCode"].ToString().Trim() != "")
                         {
-                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString(); ;
+                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString();
                         }
                         if (dt.Rows[0]["HCYearCode"].ToString().Trim() != "")
                         {
@@ -2371,7 +2350,7 @@ namespace ZenneNix.MyClass
                     {
                         if (dt.Rows[0]["HCFaslTypeCode"].ToString().Trim() != "")
                         {
-                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString(); ;
+                            vFasl = dt.Rows[0]["HCFaslTypeCode"].ToString();
                         }
                         if (dt.Rows[0]["HCYearCode"].ToString().Trim() != "")
                         {
@@ -2407,7 +2386,7 @@ namespace ZenneNix.MyClass
                     {
                         if (dt.Rows[0]["HCMounthTypeCode"].ToString().Trim() != "")
                         {
-                            vFasl = dt.Rows[0]["HCMounthTypeCode"].ToString(); ;
+                            vFasl = dt.Rows[0]["HCMounthTypeCode"].ToString();
                         }
                         if (dt.Rows[0]["HCYearCode"].ToString().Trim() != "")
                         {

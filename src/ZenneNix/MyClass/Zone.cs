@@ -54,7 +54,7 @@ namespace ZenneNix.MyClass
             // The result is DateTime.ToString in the current culture, so its format depends on the
             // machine's settings.
             ret = p.ToDateTime(Convert.ToInt32(sal), Convert.ToInt32(mah), Convert.ToInt32(roz), 0, 0, 0, 0).ToString();
-            return ret.ToString();
+            return ret;
         }
 
         public string MiladiToShamsi(DateTime _date)
