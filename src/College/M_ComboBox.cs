@@ -29,12 +29,12 @@ namespace College
         //******************************
         #region Language
         //******************************
-        LanguageModes ad = LanguageModes.Persian;
+        LanguageModes language = LanguageModes.Persian;
         [DefaultValue(LanguageModes.Persian)]
         public LanguageModes Language
         {
-            get { return ad; }
-            set { ad = value; }
+            get { return language; }
+            set { language = value; }
         }
         //******************************
         private void SettingLanguage()
@@ -68,13 +68,13 @@ namespace College
         #region TextMode 
         //******************************
 
-        TextModes ae = TextModes.Complex;
+        TextModes textMod = TextModes.Complex;
         [DefaultValue(TextModes.Complex)]
      
         public TextModes TextMod
         {
-            get { return ae; }
-            set { ae = value; }
+            get { return textMod; }
+            set { textMod = value; }
         }
         //*************
         // Keypress
@@ -152,12 +152,12 @@ namespace College
         }
         //******************************
 
-        Requiered af = Requiered.No;
+        Requiered requieredValues = Requiered.No;
         [DefaultValue(Requiered.No)]
         public Requiered RequieredValues
         {
-            get { return af; }
-            set { af = value; }
+            get { return requieredValues; }
+            set { requieredValues = value; }
         }
         //******************************
         #endregion

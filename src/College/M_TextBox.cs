@@ -13,7 +13,7 @@ namespace College
     class M_TextBox : TextBox
     {
         private LanguageModes m_language;
-        private TextModes TextMod1;
+        private TextModes textMod;
         private Requiered requiered;
 
         /// <summary>
@@ -86,12 +86,12 @@ namespace College
         {
             get
             {
-                return TextMod1;
+                return textMod;
             }
 
             set
             {
-                TextMod1 = value;
+                textMod = value;
             }
         }
 

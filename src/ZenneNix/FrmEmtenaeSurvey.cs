@@ -14,7 +14,7 @@ namespace ZenneNix
        public int tpCall;
        public bool FlagExit { get; set; }
        private static DataTable _dataEmtenaDetail;
-       private static DataTable _dataEmtenaDetail2;
+       private static DataTable _dataEmtenaDetailAll;
        #endregion
         #region cunstructur
         /// <summary>
@@ -71,10 +71,10 @@ namespace ZenneNix
         /// This holds every row of Emtenae_Detail, sent or not. It is used only to tell "no data at
         /// all" apart from "everything already sent".
         /// </summary>
-        public static DataTable DataEmtenaDetail2
+        public static DataTable DataEmtenaDetailAll
         {
-            get { return _dataEmtenaDetail2; }
-            set { _dataEmtenaDetail2 = value; }
+            get { return _dataEmtenaDetailAll; }
+            set { _dataEmtenaDetailAll = value; }
         }
 
 
@@ -92,19 +92,19 @@ namespace ZenneNix
 
                 Int16 t_Year = 0;
                 Int16 t_FaslYaMah = 0;
-                bool f = false;
+                bool validYearMonth = false;
 
-                DataTable dt1 = Emtena();
-                if (dt1.Rows.Count > 0)
+                DataTable dt = Emtena();
+                if (dt.Rows.Count > 0)
                 {
                     // Only the first Emtenae row supplies the report year and month. Both must
                     // parse as Int16 and pass the year and month checks, or the whole check stops
                     // before any detail row is read.
-                    if (Int16.TryParse(dt1.Rows[0]["HCYearCode"].ToString(), out t_Year) && Int16.TryParse(dt1.Rows[0]["HCMounthTypeCode"].ToString(), out t_FaslYaMah))
+                    if (Int16.TryParse(dt.Rows[0]["HCYearCode"].ToString(), out t_Year) && Int16.TryParse(dt.Rows[0]["HCMounthTypeCode"].ToString(), out t_FaslYaMah))
                         if (FullMethod.CheckYear(t_Year) && FullMethod.CheckMonth(t_FaslYaMah))
-                            f = true;
+                            validYearMonth = true;
                 }
-                if (!f)
+                if (!validYearMonth)
                 {
                     MessageBox.Show("اطلاعات مربوط به سال و ماه امتناع کامل نیست", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     pnlCommand.Enabled = true;
@@ -132,10 +132,10 @@ namespace ZenneNix
                    
                    // Each FullMethod check returns an empty string when the value is valid, or an
                    // error text otherwise. Error texts are joined with a trailing comma, so two
-                   // failures give "err1,err2,". A field is copied into d only when its check
-                   // passes.
-                   string _txtTed = string.Empty;
-                   var d = new EmtenaeDetail();
+                   // failures give "err1,err2,". A field is copied into emtenaeDetail only when its
+                   // check passes.
+                   string decError = string.Empty;
+                   var emtenaeDetail = new EmtenaeDetail();
 
 
 
@@ -144,97 +144,97 @@ namespace ZenneNix
 
                     string errRadif = FullMethod.Radif(row["Radif"].ToString());
                     if (errRadif == string.Empty)
-                        d.Radif = (Int32)row["Radif"];
+                        emtenaeDetail.Radif = (Int32)row["Radif"];
                         
                     else
-                     _txtTed = _txtTed + errRadif + ",";
+                     decError = decError + errRadif + ",";
 
                     string errKharidarName = FullMethod.checkLastName(row["KharidarName"].ToString());
                         if (errKharidarName == string.Empty)
-                            d.KharidarName = row["KharidarName"].ToString();
+                            emtenaeDetail.KharidarName = row["KharidarName"].ToString();
                         
                         else
-                                _txtTed = _txtTed + errKharidarName + ",";
+                                decError = decError + errKharidarName + ",";
 
                         string errKharidarAddress = FullMethod.checkAddress_emtena(row["KharidarAddress"].ToString());
                         if (errKharidarAddress == string.Empty)
-                            d.KharidarAddress = (string)row["KharidarAddress"];
+                            emtenaeDetail.KharidarAddress = (string)row["KharidarAddress"];
                         
                         else
-                                _txtTed = _txtTed + errKharidarAddress + ",";
+                                decError = decError + errKharidarAddress + ",";
 
                         // The purchase date is checked against the report year and month only when
                         // its format is valid. A badly formatted date adds just the format error.
                         string errDate = FullMethod.CheckFormatPersianDate(row["KharidDate"].ToString());
                         if (errDate == string.Empty)
                         {
-                            d.KharidDate = (string)row["KharidDate"];
-                            errDate = FullMethod.CheckTarikhBaGozaresh(t_Year,t_FaslYaMah,d.KharidDate,"Mah");
+                            emtenaeDetail.KharidDate = (string)row["KharidDate"];
+                            errDate = FullMethod.CheckTarikhBaGozaresh(t_Year,t_FaslYaMah,emtenaeDetail.KharidDate,"Mah");
                             if (errDate != string.Empty)
-                            _txtTed = _txtTed + errDate + ",";
+                            decError = decError + errDate + ",";
                         }
                         else
                         {
-                            _txtTed = _txtTed + errDate + ",";
+                            decError = decError + errDate + ",";
                         }
                         
 
                         string errKalaKhadamatName = FullMethod.KalaKhadamatName(row["KalaKhadamatName"].ToString());
                         if (errKalaKhadamatName == string.Empty)
-                            d.KalaKhadamatName = (string)row["KalaKhadamatName"];
+                            emtenaeDetail.KalaKhadamatName = (string)row["KalaKhadamatName"];
                         
                         else
-                                _txtTed = _txtTed + errKalaKhadamatName + ",";
+                                decError = decError + errKalaKhadamatName + ",";
                         
                         string errKharidPrice = FullMethod.Price(row["KharidPrice"].ToString());
                         if (errKharidPrice == string.Empty)
                         {
-                            d.KharidPrice = long.Parse(row["KharidPrice"].ToString());
+                            emtenaeDetail.KharidPrice = long.Parse(row["KharidPrice"].ToString());
                         }
                         else
                         {
-                            _txtTed = _txtTed + errKharidPrice + ",";
+                            decError = decError + errKharidPrice + ",";
                         }
 
                         string errBargashtType = FullMethod.BargashtType(row["BargashtType"].ToString());
                         if (errBargashtType == string.Empty)
                         {
-                            d.BargashtType = (bool)row["BargashtType"];
+                            emtenaeDetail.BargashtType = (bool)row["BargashtType"];
                         }
                         else
                         {
-                            _txtTed = _txtTed + errBargashtType + ",";
+                            decError = decError + errBargashtType + ",";
                         }
 
                         string errTakhfifType = FullMethod.TakhfifType(row["Takhfif"].ToString());
                         if (errTakhfifType == string.Empty)
                         {
-                            d.Takhfif = (bool)row["Takhfif"];
+                            emtenaeDetail.Takhfif = (bool)row["Takhfif"];
                         }
                         else
                         {
-                            _txtTed = _txtTed + errTakhfifType + ",";
+                            decError = decError + errTakhfifType + ",";
                         }
                         
 
                         string errMaliatArzeshAfzoodeh = FullMethod.Price(row["MaliatArzeshAfzoodeh"].ToString());
                         if (errMaliatArzeshAfzoodeh == string.Empty)
                         {
-                            d.MaliatArzeshAfzoodeh = long.Parse(row["MaliatArzeshAfzoodeh"].ToString());
+                            emtenaeDetail.MaliatArzeshAfzoodeh = long.Parse(row["MaliatArzeshAfzoodeh"].ToString());
                         }
                         else
                         {
-                            _txtTed = _txtTed + errMaliatArzeshAfzoodeh + ",";
+                            decError = decError + errMaliatArzeshAfzoodeh + ",";
                         }
 
                         string errAvarezArzeshAfzoodeh = FullMethod.Price(row["AvarezArzeshAfzoodeh"].ToString());
                         if (errAvarezArzeshAfzoodeh == string.Empty)
                         {
-                            d.AvarezArzeshAfzoodeh = long.Parse(row["AvarezArzeshAfzoodeh"].ToString());
+                            emtenaeDetail.AvarezArzeshAfzoodeh = long.Parse(row["AvarezArzeshAfzoodeh"].ToString());
                         }
                         else
                         {
-                            _txtTed = _txtTed + errAvarezArzeshAfzoodeh + ",";
+                            decError = decError + errAvarezArzeshAfzoodeh + ",";
                         }
 
                         // This flag is passed to the city check, so the city code is judged
@@ -243,12 +243,12 @@ namespace ZenneNix
                         string errStateCode = FullMethod.StateCode(row["StateCode"].ToString());
                         if (errStateCode == string.Empty)
                         {
-                            d.StateCode =Convert.ToInt16(row["StateCode"]);
+                            emtenaeDetail.StateCode =Convert.ToInt16(row["StateCode"]);
                             _resultStateCode = true;
                         }
                         else
                         {
-                            _txtTed = _txtTed + errStateCode + ",";
+                            decError = decError + errStateCode + ",";
                             _resultStateCode = false;
                         }
 
@@ -256,44 +256,44 @@ namespace ZenneNix
                         string errCityCode = FullMethod.CityCode(row["CityCode"].ToString(), _resultStateCode);
                         if (errCityCode == string.Empty)
                         {
-                            d.CityCode = (Int32)row["CityCode"];
+                            emtenaeDetail.CityCode = (Int32)row["CityCode"];
                             _resultCityCode = true;
                         }
                         else
                         {
-                            _txtTed = _txtTed + errCityCode + ",";
+                            decError = decError + errCityCode + ",";
                             _resultCityCode = false;
                         }
 
                         string errHCKharidarTypeCode = FullMethod.HCKharidarTypeCode(row["HCKharidarTypeCode"].ToString());
                         if (errHCKharidarTypeCode == string.Empty)
                         {
-                            d.HCKharidarTypeCode = int.Parse(row["HCKharidarTypeCode"].ToString());
+                            emtenaeDetail.HCKharidarTypeCode = int.Parse(row["HCKharidarTypeCode"].ToString());
                         }
                         else
                         {
-                            _txtTed = _txtTed + errHCKharidarTypeCode + ",";
+                            decError = decError + errHCKharidarTypeCode + ",";
                         }
 
                         #endregion
 
                         // Only rows with at least one error are listed. The stored values are the
                         // raw cells, so even invalid values still appear in the grid.
-                        if (_txtTed != string.Empty)
+                        if (decError != string.Empty)
                         {
                             var error = new  EmtenaeDetailError
                             {
-                                DecError = _txtTed,
+                                DecError = decError,
                                 KharidPrice = row["KharidPrice"],
                                 KharidarAddress = row["KharidarAddress"],
                                 KharidarName = row["KharidarName"],
                                 Radif = row["Radif"]
                             };
-                            Global.ListEmtenaeDetailWrong.Add(d);
+                            Global.ListEmtenaeDetailWrong.Add(emtenaeDetail);
                             Global.ListEmtenaeDetailError.Add(error);
                         }
                         else
-                            Global.ListEmtenaeDetail.Add(d);
+                            Global.ListEmtenaeDetail.Add(emtenaeDetail);
                     }
 
                 // Any error leaves DoneEmtenae false and binds the error list to the grid. Header
@@ -410,7 +410,7 @@ namespace ZenneNix
             DataEmtenaDetail = _dataAccess.ExecuteDataTable();
 
             _dataAccess.Createcommand("select * from Emtenae_Detail");
-            DataEmtenaDetail2 = _dataAccess.ExecuteDataTable();
+            DataEmtenaDetailAll = _dataAccess.ExecuteDataTable();
             // The rows checked here are the filtered set. The unfiltered copy above is read only
             // in the empty branch below.
             if (DataEmtenaDetail.Rows.Count > 0)
@@ -430,7 +430,7 @@ namespace ZenneNix
                 if (tpCall == 1)
                 Global.DoneEmtenae = true;
                 else{
-                    if (DataEmtenaDetail2.Rows.Count == 0)
+                    if (DataEmtenaDetailAll.Rows.Count == 0)
                     MessageBox.Show("اطلاعاتی جهت ارسال وجود ندارد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                         MessageBox.Show("اطلاعات امتناع قبلا ارسال شده اند", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -27,16 +27,16 @@ namespace ZenneNix
         /// Static tables are shared by every instance and are replaced on each run.
         /// </summary>
         public static DataTable ForushData = new DataTable();
-        private bool t = false;
-        public static DataTable ForushData2 = new DataTable();
+        private bool _flagExit = false;
+        public static DataTable ForushDataAll = new DataTable();
         /// <summary>
         /// Set true when the form closes by cancel or when there was nothing to check. Set false
         /// only after a fully successful check.
         /// </summary>
         public bool FlagExit
         {
-            get { return t; }
-            set { t = value; }
+            get { return _flagExit; }
+            set { _flagExit = value; }
         }
         private IContainer components = null;
 
@@ -222,12 +222,12 @@ namespace ZenneNix
                 short _HCYearCode = 0;
                 short _HCFaslTypeCode = 0;
                 bool _go = false;
-                DataTable tbl2 = Foroush();
-                if (tbl2.Rows.Count > 0)
+                DataTable tblForoush = Foroush();
+                if (tblForoush.Rows.Count > 0)
                 {
                     // Year and season come from the first Foroush row only. Both must parse as
                     // short and pass CheckYear and CheckSeason, or no detail row is checked.
-                    if (short.TryParse(tbl2.Rows[0]["HCYearCode"].ToString(), out _HCYearCode) && short.TryParse(tbl2.Rows[0]["HCFaslTypeCode"].ToString(), out _HCFaslTypeCode))
+                    if (short.TryParse(tblForoush.Rows[0]["HCYearCode"].ToString(), out _HCYearCode) && short.TryParse(tblForoush.Rows[0]["HCFaslTypeCode"].ToString(), out _HCFaslTypeCode))
                         if (FullMethod.CheckYear(_HCYearCode) && FullMethod.CheckSeason(_HCFaslTypeCode))
                             _go = true;
                 }
@@ -258,7 +258,7 @@ namespace ZenneNix
                     var RowForoushDetail = new ForoushDetail();
                     var _Error = FullMethod.Radif(row["Radif"].ToString());
                     if (_Error == string.Empty)
-                        RowForoushDetail.Radiff = (int)row["Radif"];
+                        RowForoushDetail.Radif = (int)row["Radif"];
                     else
                         DecError += _Error + ",";
 
@@ -610,11 +610,11 @@ namespace ZenneNix
            
 
            
-            DataTable tbl2 = Foroush();
-            if (tbl2.Rows.Count > 0)
+            DataTable tblForoush = Foroush();
+            if (tblForoush.Rows.Count > 0)
             {
-                Security._Sal = tbl2.Rows[0]["HCYearCode"].ToString();
-                Security._FaslYaMah = tbl2.Rows[0]["HCFaslTypeCode"].ToString();
+                Security._Sal = tblForoush.Rows[0]["HCYearCode"].ToString();
+                Security._FaslYaMah = tblForoush.Rows[0]["HCFaslTypeCode"].ToString();
             }
             Security._NoeEtelaat = "فروش";
             Security._Tedad = Tedad();
@@ -642,7 +642,7 @@ namespace ZenneNix
             dgv.DataSource = null;
             _dataAccess = new DataAccess();
             string _sel = "";
-            // With tpCall 2 only unsent rows are checked. ForushData2 always holds every row, so
+            // With tpCall 2 only unsent rows are checked. ForushDataAll always holds every row, so
             // an empty result can be told apart as no data at all or everything already sent.
             if (tpCall == 2)
                 _sel = " where IsSent = false ";
@@ -652,7 +652,7 @@ namespace ZenneNix
             ForushData = _dataAccess.ExecuteDataTable();
 
             _dataAccess.Createcommand("select * from Foroush_Detail");
-            ForushData2 = _dataAccess.ExecuteDataTable();
+            ForushDataAll = _dataAccess.ExecuteDataTable();
 
             // With nothing to check, tpCall 1 closes quietly and marks sales as done. Other modes
             // close with a message and leave DoneForoush false via Cancel.
@@ -663,7 +663,7 @@ namespace ZenneNix
                 Close();
                 if (tpCall != 1)
                 {
-                    if (ForushData2.Rows.Count == 0)
+                    if (ForushDataAll.Rows.Count == 0)
                         MessageBox.Show("اطلاعاتی وجود ندارد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                         MessageBox.Show("اطلاعات فروش قبلا ارسال شده اند", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -39,7 +39,7 @@ namespace ZenneNix
             setSecurity();
         }
         public static DataTable dataGhararDad { get; set; }
-        public static DataTable dataGhararDad2 { get; set; }
+        public static DataTable dataGhararDadAll { get; set; }
         public void SetDataGharardadDetailToList()
         {
             try
@@ -77,7 +77,7 @@ namespace ZenneNix
 
                 short HCTarafGaradadTypeCode; short HCTarafGharardadType1Code;
                 string Des;
-                GharardadDetail obj2;
+                GharardadDetail gharardadDetail;
                 // Error text for each row builds up in Des. A field is set on the detail object
                 // only when its check passes.
                 foreach (DataRow row in rows.Rows)
@@ -87,14 +87,14 @@ namespace ZenneNix
                     ProgressBar1.PerformStep();
                     lblNumHest.Text = ProgressBar1.Value.ToString();
                     Des = string.Empty;
-                    obj2 = new GharardadDetail();
+                    gharardadDetail = new GharardadDetail();
 
                     // An empty string means the check passed, and the row number is then cast
                     // directly. Any other text is the error to append.
                     var Em = FullMethod.Radif(row["Radif"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.Radif = (int)row["Radif"];
+                        gharardadDetail.Radif = (int)row["Radif"];
                     }
                     else
                     {
@@ -116,7 +116,7 @@ namespace ZenneNix
                             if (HCTarafGharardadType1Code == 2)
                             {
                                 if (FullMethod.VerifyPCode(row["TarafGaradadNationalCode"].ToString().Trim()))
-                                    obj2.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
+                                    gharardadDetail.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
                                 else
                                     Des += "شماره اختصاصی شخص خارجی نامعتبر است,";
                             }
@@ -128,7 +128,7 @@ namespace ZenneNix
                                 {
                                     Em = FullMethod.checkCodeMeli(row["TarafGaradadNationalCode"].ToString().Trim(), row["HCTarafGaradadTypeCode"].ToString());
                                     if (Em == string.Empty)
-                                        obj2.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
+                                        gharardadDetail.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
                                     else
                                         Des = Des + Em + ",";
                                 }
@@ -144,7 +144,7 @@ namespace ZenneNix
                                 // by its own check, reaches it as -1.
                                 Em = FullMethod.checkEconomicNo(row["TarafGaradadEconomicNO"].ToString().Trim(), HCTarafGaradadTypeCode - 1, row["TarafGharardadLastNameSherkatName"].ToString());
                                 if (Em == string.Empty)
-                                    obj2.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
+                                    gharardadDetail.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
                                 else
                                     Des = Des + Em + ",";
                             }
@@ -156,7 +156,7 @@ namespace ZenneNix
                     {
                         // The direct cast requires the column to hold a string; a DBNull would
                         // throw.
-                        obj2.GharardadNumber = (string)row["GharardadNumber"];
+                        gharardadDetail.GharardadNumber = (string)row["GharardadNumber"];
                     }
                     else
                     {
@@ -165,7 +165,7 @@ namespace ZenneNix
                     Em = FullMethod.GharardadSubject(row["GharardadSubject"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.GharardadSubject = row["GharardadSubject"].ToString();
+                        gharardadDetail.GharardadSubject = row["GharardadSubject"].ToString();
                     }
                     else
                     {
@@ -176,7 +176,7 @@ namespace ZenneNix
                     {
                         // The same direct cast applies to the boolean columns, so they must be
                         // stored as booleans.
-                        obj2.BargashtType = (bool)row["BargashtType"];
+                        gharardadDetail.BargashtType = (bool)row["BargashtType"];
                     }
                     else
                     {
@@ -185,7 +185,7 @@ namespace ZenneNix
                     Em = FullMethod.TakhfifType(row["Takhfif"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.Takhfif = (bool)row["Takhfif"];
+                        gharardadDetail.Takhfif = (bool)row["Takhfif"];
                     }
                     else
                     {
@@ -194,7 +194,7 @@ namespace ZenneNix
                     Em = FullMethod.PaymentDescription(row["PaymentDescription"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.PaymentDescription = row["PaymentDescription"].ToString();
+                        gharardadDetail.PaymentDescription = row["PaymentDescription"].ToString();
                     }
                     else
                     {
@@ -203,11 +203,11 @@ namespace ZenneNix
                     Em = FullMethod.CheckFormatPersianDate(row["GharardadDate"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.GharardadDate = (string)row["GharardadDate"];
+                        gharardadDetail.GharardadDate = (string)row["GharardadDate"];
 
                         // The date is checked against the report's own year and season only after
                         // its format passes, so a malformed date yields one message, not two.
-                        Em = FullMethod.CheckTarikhBaGozaresh(Year, Fasl, obj2.GharardadDate, "Fasl");
+                        Em = FullMethod.CheckTarikhBaGozaresh(Year, Fasl, gharardadDetail.GharardadDate, "Fasl");
                         if (Em != String.Empty) Des = Des + Em + ",";
                     }
                     else
@@ -220,7 +220,7 @@ namespace ZenneNix
                     Em = FullMethod.KharidarNationalCode(row["TarafGaradadNationalCode"].ToString().Trim());
                     if (Em == string.Empty)
                     {
-                        obj2.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
+                        gharardadDetail.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
                     }
                     else
                     {
@@ -233,7 +233,7 @@ namespace ZenneNix
                     {
                         // The price check passing is what makes this Int64.Parse expected to
                         // succeed.
-                        obj2.PaymentImpurePrice = Int64.Parse(row["PaymentImpurePrice"].ToString());
+                        gharardadDetail.PaymentImpurePrice = Int64.Parse(row["PaymentImpurePrice"].ToString());
                     }
                     else
                     {
@@ -242,7 +242,7 @@ namespace ZenneNix
                     Em = FullMethod.Price(row["TotalPrice"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.TotalPrice = Int64.Parse(row["TotalPrice"].ToString());
+                        gharardadDetail.TotalPrice = Int64.Parse(row["TotalPrice"].ToString());
                     }
                     else
                     {
@@ -251,7 +251,7 @@ namespace ZenneNix
                     Em = FullMethod.Price(row["MaliatArzeshAfzoodeh"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.MaliatArzeshAfzoodeh = Int64.Parse(row["MaliatArzeshAfzoodeh"].ToString());
+                        gharardadDetail.MaliatArzeshAfzoodeh = Int64.Parse(row["MaliatArzeshAfzoodeh"].ToString());
                     }
                     else
                     {
@@ -260,7 +260,7 @@ namespace ZenneNix
                     Em = FullMethod.Price(row["AvarezArzeshAfzoodeh"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.AvarezArzeshAfzoodeh = Int64.Parse(row["AvarezArzeshAfzoodeh"].ToString());
+                        gharardadDetail.AvarezArzeshAfzoodeh = Int64.Parse(row["AvarezArzeshAfzoodeh"].ToString());
                     }
                     else
                     {
@@ -269,7 +269,7 @@ namespace ZenneNix
                     Em = FullMethod.HCTarafGaradadTypeCode(row["HCTarafGaradadTypeCode"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.HCTarafGaradadTypeCode = int.Parse(row["HCTarafGaradadTypeCode"].ToString());
+                        gharardadDetail.HCTarafGaradadTypeCode = int.Parse(row["HCTarafGaradadTypeCode"].ToString());
                     }
                     else
                     {
@@ -278,7 +278,7 @@ namespace ZenneNix
                     Em = FullMethod.HCTarafGharardadType1Code(row["HCTarafGharardadType1Code"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.HCTarafGharardadType1Code = HCTarafGharardadType1Code;
+                        gharardadDetail.HCTarafGharardadType1Code = HCTarafGharardadType1Code;
                     }
                     else
                     {
@@ -287,7 +287,7 @@ namespace ZenneNix
                     Em = FullMethod.Price(row["MaliatMaksooreh"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.MaliatMaksooreh = Int64.Parse(row["MaliatMaksooreh"].ToString());
+                        gharardadDetail.MaliatMaksooreh = Int64.Parse(row["MaliatMaksooreh"].ToString());
                     }
                     else
                     {
@@ -300,35 +300,35 @@ namespace ZenneNix
                     {
                         if (!string.IsNullOrEmpty(row["TarafGaradadNationalCode"].ToString().Trim()))
                         {
-                            obj2.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
+                            gharardadDetail.TarafGaradadNationalCode = row["TarafGaradadNationalCode"].ToString().Trim();
                         }
                     }
                     if (row["TarafGaradadEconomicNO"] != System.DBNull.Value)
                     {
                         if (!string.IsNullOrEmpty(row["TarafGaradadEconomicNO"].ToString().Trim()))
                         {
-                            obj2.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
+                            gharardadDetail.TarafGaradadEconomicNO = row["TarafGaradadEconomicNO"].ToString().Trim();
                         }
                     }
                     // A blank or non-numeric type code, already reported above, is stored as 0.
-                    obj2.HCTarafGaradadTypeCode = HCTarafGaradadTypeCode;
+                    gharardadDetail.HCTarafGaradadTypeCode = HCTarafGaradadTypeCode;
                     Em = FullMethod.Check_PostCode(row["TarafGaradadPostCode"].ToString());
                     if (Em == string.Empty)
                     {
-                        obj2.TarafGaradadPostCode = row["TarafGaradadPostCode"].ToString();
+                        gharardadDetail.TarafGaradadPostCode = row["TarafGaradadPostCode"].ToString();
                     }
                     else
                     {
                         Des = Des + Em + ",";
                     }
 
-                    obj2.TarafGaradadPerCodeCity = row["TarafGaradadPerCodeCity"].ToString();
+                    gharardadDetail.TarafGaradadPerCodeCity = row["TarafGaradadPerCodeCity"].ToString();
                     if (row["TarafGaradadTell"] != System.DBNull.Value)
                     {
                         Em = FullMethod.tell(row["TarafGaradadTell"].ToString());
                         if (Em == string.Empty)
                         {
-                            obj2.TarafGaradadTell = (string)row["TarafGaradadTell"];
+                            gharardadDetail.TarafGaradadTell = (string)row["TarafGaradadTell"];
                         }
                         else
                         {
@@ -337,12 +337,12 @@ namespace ZenneNix
                     }
                     Em = FullMethod.checkAddress(row["TarafGaradadAddress"].ToString());
                     if (Em == string.Empty)
-                        obj2.TarafGaradadAddress = row["TarafGaradadAddress"].ToString();
+                        gharardadDetail.TarafGaradadAddress = row["TarafGaradadAddress"].ToString();
                     else
                         Des = Des + Em + ",";
                     Em = FullMethod.checkLastName(row["TarafGharardadLastNameSherkatName"].ToString());
                     if (Em == string.Empty)
-                        obj2.TarafGharardadLastNameSherkatName = (string)row["TarafGharardadLastNameSherkatName"];
+                        gharardadDetail.TarafGharardadLastNameSherkatName = (string)row["TarafGharardadLastNameSherkatName"];
                     else
                         Des = Des + Em + ",";
 
@@ -351,7 +351,7 @@ namespace ZenneNix
                     {
                         Em = FullMethod.checkFirstName(row["TarafGaradadName"].ToString());
                         if (Em == string.Empty)
-                            obj2.TarafGaradadName = row["TarafGaradadName"].ToString();
+                            gharardadDetail.TarafGaradadName = row["TarafGaradadName"].ToString();
                         else
                             Des = Des + Em + ",";
                     }
@@ -359,7 +359,7 @@ namespace ZenneNix
                     bool FlgSCode;
                     if (Em == string.Empty)
                     {
-                        obj2.StateCode = Convert.ToInt16(row["StateCode"]);
+                        gharardadDetail.StateCode = Convert.ToInt16(row["StateCode"]);
                         FlgSCode = true;
                     }
                     else
@@ -376,7 +376,7 @@ namespace ZenneNix
                     bool FlgCityCode;
                     if (Em == string.Empty)
                     {
-                        obj2.CityCode = (int)row["CityCode"];
+                        gharardadDetail.CityCode = (int)row["CityCode"];
                         FlgCityCode = true;
                     }
                     else
@@ -399,11 +399,11 @@ namespace ZenneNix
                     if (Em.Contains("اشتباه"))
                     {
                         Des = Des + Em + ",";
-                        obj2.TarafGaradadHozeh = null;
+                        gharardadDetail.TarafGaradadHozeh = null;
                     }
                     else
                     {
-                        obj2.TarafGaradadHozeh = int.Parse(Em);
+                        gharardadDetail.TarafGaradadHozeh = int.Parse(Em);
                     }
                     // A row is listed only when at least one check added text. Each message ends
                     // with a comma, so the text keeps a trailing comma.
@@ -411,13 +411,13 @@ namespace ZenneNix
                     {
                         // The grid shows raw column values, not the validated fields, so rejected
                         // values appear as they were stored.
-                        GharardadDetailError Obg = new GharardadDetailError { DecError = Des, GharardadSubject = row["GharardadSubject"], TarafGaradadAddress = row["TarafGaradadAddress"], TotalPrice = row["TotalPrice"], Radif = row["Radif"] };
-                        Global.ListGharardadDetailWrong.Add(obj2);
-                        Global.ListGharardadDetailError.Add(Obg);
+                        GharardadDetailError gharardadDetailError = new GharardadDetailError { DecError = Des, GharardadSubject = row["GharardadSubject"], TarafGaradadAddress = row["TarafGaradadAddress"], TotalPrice = row["TotalPrice"], Radif = row["Radif"] };
+                        Global.ListGharardadDetailWrong.Add(gharardadDetail);
+                        Global.ListGharardadDetailError.Add(gharardadDetailError);
 
                     }
                     else
-                        Global.ListGharardadDetail.Add(obj2);
+                        Global.ListGharardadDetail.Add(gharardadDetail);
                 }
                 // Any listed row clears the done flag and shows the grid, so the caller can refuse
                 // to send.
@@ -526,7 +526,7 @@ namespace ZenneNix
             _dataAccess.Createcommand("select * from Gharardad_Detail " + sqlCommand);
             dataGhararDad = _dataAccess.ExecuteDataTable();
             _dataAccess.Createcommand("select * from Gharardad_Detail");
-            dataGhararDad2 = _dataAccess.ExecuteDataTable();
+            dataGhararDadAll = _dataAccess.ExecuteDataTable();
             // In mode 1, having nothing to check counts as success. In other modes the user gets
             // one of two messages.
             if (dataGhararDad.Rows.Count <= 0)
@@ -540,7 +540,7 @@ namespace ZenneNix
                     Global.DoneGharardad = true;
                 else
                 {
-                    if (dataGhararDad2.Rows.Count == 0)
+                    if (dataGhararDadAll.Rows.Count == 0)
                         MessageBox.Show("اطلاعاتی وجود ندارد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                         MessageBox.Show("اطلاعات قرارداد قبلا ارسال شده اند", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -230,7 +230,7 @@ namespace ZenneNix
                 CancelBarresi.Enabled = true;
                 FullMethod.Cancel = false;
                 pnlCommand.Enabled = false;
-                SetDataKLharidDetailToGrid();
+                SetDataKharidDetailToGrid();
                 setSecurity();
 
             }
@@ -258,7 +258,7 @@ namespace ZenneNix
                     pnlCommand.Enabled = true;
                     return;
                 }
-                // The rows come from dataKharid, which SetDataKLharidDetailToGrid fills just
+                // The rows come from dataKharid, which SetDataKharidDetailToGrid fills just
                 // before this method runs. Called on its own, this method works on whatever table
                 // was loaded last.
                 DataTable dtkharid = dataKharid;
@@ -285,10 +285,10 @@ namespace ZenneNix
                     // Any non-empty text rejects the row, and a row with several faults is listed
                     // once with every message.
                     string decError = string.Empty;
-                    KharidDetail Kharid = new KharidDetail();
+                    KharidDetail kharidDetail = new KharidDetail();
                     string tmp = FullMethod.Radif(drow["Radif"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.Radiff = (int?)drow["Radif"];
+                        kharidDetail.Radif = (int?)drow["Radif"];
                     else
                         decError += tmp + ",";
                     // A Sarjam row stands for a combined total, not one seller. Here every
@@ -296,84 +296,84 @@ namespace ZenneNix
                     // "سرجمع", and the codes are set to 0 in place of being checked.
                     if (Convert.ToBoolean(drow["Sarjam"]))
                     {
-                        Kharid.HCForoushandeType1Code = 0;
-                        Kharid.HCForoushandeTypeCode = 0;
-                        Kharid.Sarjam = Convert.ToBoolean(drow["Sarjam"]);
+                        kharidDetail.HCForoushandeType1Code = 0;
+                        kharidDetail.HCForoushandeTypeCode = 0;
+                        kharidDetail.Sarjam = Convert.ToBoolean(drow["Sarjam"]);
                         if (drow["KalaKhadamatName"].ToString().Trim() == string.Empty)
-                            Kharid.KalaKhadamatName = "";
+                            kharidDetail.KalaKhadamatName = "";
                         else
                             decError += "نام کالا یا خدمات نامعتبر است,";
                         if (drow["KalaCode"] != DBNull.Value)
                         {
                             if (!string.IsNullOrEmpty(drow["KalaCode"].ToString().Trim()))
-                                Kharid.KalaCode = (int?)Convert.ToInt64(drow["KalaCode"]);
+                                kharidDetail.KalaCode = (int?)Convert.ToInt64(drow["KalaCode"]);
                         }
                         if (drow["ForoushandeAddress"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandeAddress = "";
+                            kharidDetail.ForoushandeAddress = "";
                         else
                             decError += "آدرس نامعتبر است,";
                         if (drow["ForoushandeLastNameSherkatName"].ToString().Trim() == string.Empty || drow["ForoushandeLastNameSherkatName"].ToString().Trim() == "سرجمع")
-                            Kharid.ForoushandeLastNameSherkatName = drow["ForoushandeLastNameSherkatName"].ToString();
+                            kharidDetail.ForoushandeLastNameSherkatName = drow["ForoushandeLastNameSherkatName"].ToString();
                         else
                             decError += "نام طرف دوم معامله نامعتبر است,";
                         if (drow["ForoushandeName"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandeName = drow["ForoushandeName"].ToString();
+                            kharidDetail.ForoushandeName = drow["ForoushandeName"].ToString();
                         else
                             decError += "نام طرف دوم معامله نامعتبر است,";
                         if (drow["ForoushandeNationalCode"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandeNationalCode = "";
+                            kharidDetail.ForoushandeNationalCode = "";
                         else
                             decError += "شناسه/کدملی نامعتبر است,";
                         if (drow["ForoushandeEconomicNO"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandeEconomicNO = "";
+                            kharidDetail.ForoushandeEconomicNO = "";
                         else
                             decError += "کداقتصادی نامعتبر است,";
                         if (drow["ForoushandePostCode"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandePostCode = "";
+                            kharidDetail.ForoushandePostCode = "";
                         else
                             decError += "کدپستی نامعتبر است,";
                         if (drow["ForoushandePerCityCode"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandePerCityCode = "";
+                            kharidDetail.ForoushandePerCityCode = "";
                         else
                             decError += "پیش شماره تلفن نامعتبر است,";
                         if (drow["ForoushandeTell"].ToString().Trim() == string.Empty)
-                            Kharid.ForoushandeTell = "";
+                            kharidDetail.ForoushandeTell = "";
                         else
                             decError += " شماره تلفن نامعتبر است,";
-                        Kharid.StateCode = 0;
-                        Kharid.CityCode = 0;
-                        Kharid.ForoushandeHozeh = 0;
+                        kharidDetail.StateCode = 0;
+                        kharidDetail.CityCode = 0;
+                        kharidDetail.ForoushandeHozeh = 0;
                     }
                     else
                     {
                         tmp = FullMethod.HCForoushandeType1Code(drow["HCForoushandeType1Code"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.HCForoushandeType1Code = inputForoushandeType1Code;
+                            kharidDetail.HCForoushandeType1Code = inputForoushandeType1Code;
                         else
                             decError += tmp + ",";
                         tmp = FullMethod.HCForoushandeTypeCode(drow["HCForoushandeTypeCode"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.HCForoushandeTypeCode = int.Parse(drow["HCForoushandeTypeCode"].ToString());
+                            kharidDetail.HCForoushandeTypeCode = int.Parse(drow["HCForoushandeTypeCode"].ToString());
                         else
                             decError += tmp + ",";
                         tmp = FullMethod.KalaKhadamatName(drow["KalaKhadamatName"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.KalaKhadamatName = (string)drow["KalaKhadamatName"];
+                            kharidDetail.KalaKhadamatName = (string)drow["KalaKhadamatName"];
                         else
                             decError += tmp + ",";
                         if (drow["KalaCode"] != DBNull.Value)
                         {
                             if (!string.IsNullOrEmpty(drow["KalaCode"].ToString().Trim()))
-                                Kharid.KalaCode = (int?)Convert.ToInt64(drow["KalaCode"]);
+                                kharidDetail.KalaCode = (int?)Convert.ToInt64(drow["KalaCode"]);
                         }
                         tmp = FullMethod.checkAddress(drow["ForoushandeAddress"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.ForoushandeAddress = drow["ForoushandeAddress"].ToString();
+                            kharidDetail.ForoushandeAddress = drow["ForoushandeAddress"].ToString();
                         else
                             decError += tmp + ",";
                         tmp = FullMethod.checkLastName(drow["ForoushandeLastNameSherkatName"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.ForoushandeLastNameSherkatName = drow["ForoushandeLastNameSherkatName"].ToString();
+                            kharidDetail.ForoushandeLastNameSherkatName = drow["ForoushandeLastNameSherkatName"].ToString();
                         else
                             decError += tmp + ",";
                         // A first name is checked only when the seller type code is 1. For other
@@ -382,7 +382,7 @@ namespace ZenneNix
                         {
                             tmp = FullMethod.checkFirstName(drow["ForoushandeName"].ToString());
                             if (tmp == string.Empty)
-                                Kharid.ForoushandeName = (string)drow["ForoushandeName"];
+                                kharidDetail.ForoushandeName = (string)drow["ForoushandeName"];
                             else
                                 decError += tmp + ",";
                         }
@@ -401,14 +401,14 @@ namespace ZenneNix
                                 // stored.
                                 if (inputForoushandeType1Code == 2)
                                     if (FullMethod.VerifyPCode(drow["ForoushandeNationalCode"].ToString().Trim()))
-                                        Kharid.ForoushandeNationalCode = drow["ForoushandeNationalCode"].ToString().Trim();
+                                        kharidDetail.ForoushandeNationalCode = drow["ForoushandeNationalCode"].ToString().Trim();
                                     else
                                         decError += "شماره اختصاصی شخص خارجی نامعتبر است,";
                                 else if (HCYearCode >= 1392 || HCFaslTypeCode == 4)
                                 {
                                     tmp = FullMethod.checkCodeMeli(drow["ForoushandeNationalCode"].ToString().Trim(), drow["HCForoushandeTypeCode"].ToString());
                                     if (tmp == string.Empty)
-                                        Kharid.ForoushandeNationalCode = drow["ForoushandeNationalCode"].ToString().Trim();
+                                        kharidDetail.ForoushandeNationalCode = drow["ForoushandeNationalCode"].ToString().Trim();
                                     else
                                         decError += tmp + ",";
                                 }
@@ -424,7 +424,7 @@ namespace ZenneNix
                                         inputForoushandeTypeCode - 1,
                                         drow["ForoushandeLastNameSherkatName"].ToString());
                                     if (tmp == string.Empty)
-                                        Kharid.ForoushandeEconomicNO = drow["ForoushandeEconomicNO"].ToString().Trim();
+                                        kharidDetail.ForoushandeEconomicNO = drow["ForoushandeEconomicNO"].ToString().Trim();
                                     else
                                         decError += tmp + ",";
                                 }
@@ -433,7 +433,7 @@ namespace ZenneNix
                         }
                         tmp = FullMethod.Check_PostCode(drow["ForoushandePostCode"].ToString());
                         if (tmp == string.Empty)
-                            Kharid.ForoushandePostCode = drow["ForoushandePostCode"].ToString();
+                            kharidDetail.ForoushandePostCode = drow["ForoushandePostCode"].ToString();
                         else
                             decError += tmp + ",";
                         // The area code is copied without validation, but only when it is non-null
@@ -441,13 +441,13 @@ namespace ZenneNix
                         if (drow["ForoushandePerCityCode"] != DBNull.Value)
                         {
                             if (!string.IsNullOrEmpty(drow["ForoushandePerCityCode"].ToString().Trim()))
-                                Kharid.ForoushandePerCityCode = (string)drow["ForoushandePerCityCode"];
+                                kharidDetail.ForoushandePerCityCode = (string)drow["ForoushandePerCityCode"];
                         }
                         if (drow["ForoushandeTell"] != DBNull.Value)
                         {
                             tmp = FullMethod.tell(drow["ForoushandeTell"].ToString());
                             if (tmp == string.Empty)
-                                Kharid.ForoushandeTell = (string)drow["ForoushandeTell"];
+                                kharidDetail.ForoushandeTell = (string)drow["ForoushandeTell"];
                             else
                                 decError += tmp + ",";
                         }
@@ -458,7 +458,7 @@ namespace ZenneNix
                         bool checkState;
                         if (tmp == string.Empty)
                         {
-                            Kharid.StateCode = Convert.ToInt16(drow["StateCode"]);
+                            kharidDetail.StateCode = Convert.ToInt16(drow["StateCode"]);
                             checkState = true;
                         }
                         else
@@ -470,7 +470,7 @@ namespace ZenneNix
                         bool checkCity;
                         if (tmp == string.Empty)
                         {
-                            Kharid.CityCode = (int) drow["CityCode"];
+                            kharidDetail.CityCode = (int) drow["CityCode"];
                             checkCity = true;
                         }
                         else
@@ -495,11 +495,11 @@ namespace ZenneNix
                         if (tmp.Contains("اشتباه"))
                         {
                             decError += tmp + ",";
-                            Kharid.ForoushandeHozeh = null;
+                            kharidDetail.ForoushandeHozeh = null;
                         }
                         else
                         {
-                            Kharid.ForoushandeHozeh = int.Parse(tmp);
+                            kharidDetail.ForoushandeHozeh = int.Parse(tmp);
                         }
                     }
                     // Return type, discount and the three amounts are checked for every row,
@@ -507,29 +507,29 @@ namespace ZenneNix
                     // still fit.
                     tmp = FullMethod.BargashtType(drow["BargashtType"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.BargashtType =(bool) drow["BargashtType"];
+                        kharidDetail.BargashtType =(bool) drow["BargashtType"];
                     else
                         decError += tmp + ",";
                     tmp = FullMethod.TakhfifType(drow["Takhfif"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.Takhfif = (bool)drow["Takhfif"];
+                        kharidDetail.Takhfif = (bool)drow["Takhfif"];
                     else
                         decError += tmp + ",";
                     tmp = FullMethod.Price(drow["Price"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.Price = long.Parse(drow["Price"].ToString());
+                        kharidDetail.Price = long.Parse(drow["Price"].ToString());
                     else
                         decError += tmp + ",";
 
                     tmp = FullMethod.Price(drow["MaliatArzeshAfzoodeh"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.MaliatArzeshAfzoodeh = long.Parse(drow["MaliatArzeshAfzoodeh"].ToString());
+                        kharidDetail.MaliatArzeshAfzoodeh = long.Parse(drow["MaliatArzeshAfzoodeh"].ToString());
                     else
                         decError += tmp + ",";
 
                     tmp = FullMethod.Price(drow["AvarezArzeshAfzoodeh"].ToString());
                     if (tmp == string.Empty)
-                        Kharid.AvarezArzeshAfzoodeh = long.Parse(drow["AvarezArzeshAfzoodeh"].ToString());
+                        kharidDetail.AvarezArzeshAfzoodeh = long.Parse(drow["AvarezArzeshAfzoodeh"].ToString());
                     else
                         decError += tmp + ",";
 
@@ -537,12 +537,12 @@ namespace ZenneNix
                     {
                         // The error entry keeps the raw cell values, not the parsed ones, so
                         // rejected rows show in the grid exactly as stored.
-                        KharidDetailError ki = new KharidDetailError() { DecError = decError, ForoushandeName = drow["ForoushandeLastNameSherkatName"], Radif = drow["Radif"], ForoushandeAddress = drow["ForoushandeAddress"], Price = drow["Price"] };
-                        Global.ListKharidDetailWrong.Add(Kharid);
-                        Global.ListKharidDetailError.Add(ki);
+                        KharidDetailError kharidDetailError = new KharidDetailError() { DecError = decError, ForoushandeName = drow["ForoushandeLastNameSherkatName"], Radif = drow["Radif"], ForoushandeAddress = drow["ForoushandeAddress"], Price = drow["Price"] };
+                        Global.ListKharidDetailWrong.Add(kharidDetail);
+                        Global.ListKharidDetailError.Add(kharidDetailError);
                     }
                     else
-                        Global.ListKharidDetail.Add(Kharid);
+                        Global.ListKharidDetail.Add(kharidDetail);
                 }
                 // DoneKharid is cleared whenever any purchase row fails, and set only when no row
                 // fails, after which the form closes with FlagExit false so the caller can go
@@ -626,13 +626,13 @@ namespace ZenneNix
 
         private bool _flagExit;
 
-        public static DataTable dataKharid2
+        public static DataTable dataKharidAll
         {
             get;
             set;
         }
 
-        void SetDataKLharidDetailToGrid()
+        void SetDataKharidDetailToGrid()
         {
             // The shared lists are reset before loading so rejects from an earlier run do not show
             // up again.
@@ -651,7 +651,7 @@ namespace ZenneNix
             _dataAccess.Createcommand("select * from Kharid_Detail " + kar);
             dataKharid = _dataAccess.ExecuteDataTable();
             _dataAccess.Createcommand("select * from Kharid_Detail ");
-            dataKharid2 = _dataAccess.ExecuteDataTable();
+            dataKharidAll = _dataAccess.ExecuteDataTable();
             if (dataKharid.Rows.Count > 0)
             {
                 SetDataKharidDetailToList();
@@ -666,7 +666,7 @@ namespace ZenneNix
                 if (tpCall == 1)
                     Global.DoneKharid = true;
                 else
-                    if (dataKharid2.Rows.Count == 0)
+                    if (dataKharidAll.Rows.Count == 0)
                         MessageBox.Show("اطلاعاتی وجود ندارد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                         MessageBox.Show("اطلاعات خرید قبلا ارسال شده اند", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);

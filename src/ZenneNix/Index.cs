@@ -634,17 +634,17 @@ namespace ZenneNix
         /// </summary>
         private void btnGharardad_Click(object sender, EventArgs e)
         {
-            FrmEmtenaeSurvey f = new FrmEmtenaeSurvey(1);
-            f.ShowDialog();
+            FrmEmtenaeSurvey emtenaeSurvey = new FrmEmtenaeSurvey(1);
+            emtenaeSurvey.ShowDialog();
 
-            FrmKharidSurvey f2 = new FrmKharidSurvey(1);
-             f2.ShowDialog();
+            FrmKharidSurvey kharidSurvey = new FrmKharidSurvey(1);
+             kharidSurvey.ShowDialog();
 
-            FrmForoushSurvey f3 = new FrmForoushSurvey(1);
-             f3.ShowDialog();
+            FrmForoushSurvey foroushSurvey = new FrmForoushSurvey(1);
+             foroushSurvey.ShowDialog();
 
-            FrmGharardadSurvey f4 = new FrmGharardadSurvey(1);
-             f4.ShowDialog();
+            FrmGharardadSurvey gharardadSurvey = new FrmGharardadSurvey(1);
+             gharardadSurvey.ShowDialog();
             showMoshakhasat();
         }
 
@@ -653,17 +653,17 @@ namespace ZenneNix
         /// </summary>
         private void btnForush_Click(object sender, EventArgs e)
         {
-            FrmGharardadSurvey f4 = new FrmGharardadSurvey(1);
-            f4.ShowDialog();
+            FrmGharardadSurvey gharardadSurvey = new FrmGharardadSurvey(1);
+            gharardadSurvey.ShowDialog();
 
-            FrmEmtenaeSurvey f = new FrmEmtenaeSurvey(1);
-            f.ShowDialog();
+            FrmEmtenaeSurvey emtenaeSurvey = new FrmEmtenaeSurvey(1);
+            emtenaeSurvey.ShowDialog();
 
-            FrmKharidSurvey f2 = new FrmKharidSurvey(1);
-            f2.ShowDialog();
+            FrmKharidSurvey kharidSurvey = new FrmKharidSurvey(1);
+            kharidSurvey.ShowDialog();
 
-            FrmForoushSurvey f3 = new FrmForoushSurvey(1);
-            f3.ShowDialog();
+            FrmForoushSurvey foroushSurvey = new FrmForoushSurvey(1);
+            foroushSurvey.ShowDialog();
             showMoshakhasat();
         }
 
@@ -673,17 +673,17 @@ namespace ZenneNix
         /// </summary>
         private void btnKharid_Click(object sender, EventArgs e)
         {
-            FrmForoushSurvey f3 = new FrmForoushSurvey(1);
-            f3.ShowDialog();
+            FrmForoushSurvey foroushSurvey = new FrmForoushSurvey(1);
+            foroushSurvey.ShowDialog();
 
-             FrmGharardadSurvey f4 = new FrmGharardadSurvey(1);
-             f4.ShowDialog();
+             FrmGharardadSurvey gharardadSurvey = new FrmGharardadSurvey(1);
+             gharardadSurvey.ShowDialog();
 
-             FrmEmtenaeSurvey f = new FrmEmtenaeSurvey(1);
-             f.ShowDialog();
+             FrmEmtenaeSurvey emtenaeSurvey = new FrmEmtenaeSurvey(1);
+             emtenaeSurvey.ShowDialog();
 
-             FrmKharidSurvey f2 = new FrmKharidSurvey(1);
-             f2.ShowDialog();
+             FrmKharidSurvey kharidSurvey = new FrmKharidSurvey(1);
+             kharidSurvey.ShowDialog();
              showMoshakhasat();
         }
 
@@ -693,17 +693,17 @@ namespace ZenneNix
         /// </summary>
         private void btnEmtena_Click(object sender, EventArgs e)
         {
-            FrmKharidSurvey f2 = new FrmKharidSurvey(1);
-            f2.ShowDialog();
+            FrmKharidSurvey kharidSurvey = new FrmKharidSurvey(1);
+            kharidSurvey.ShowDialog();
              
-             FrmForoushSurvey f3 = new FrmForoushSurvey(1);
-             f3.ShowDialog();
+             FrmForoushSurvey foroushSurvey = new FrmForoushSurvey(1);
+             foroushSurvey.ShowDialog();
 
-             FrmGharardadSurvey f4 = new FrmGharardadSurvey(1);
-             f4.ShowDialog();
+             FrmGharardadSurvey gharardadSurvey = new FrmGharardadSurvey(1);
+             gharardadSurvey.ShowDialog();
 
-             FrmEmtenaeSurvey f = new FrmEmtenaeSurvey(1);
-             f.ShowDialog();
+             FrmEmtenaeSurvey emtenaeSurvey = new FrmEmtenaeSurvey(1);
+             emtenaeSurvey.ShowDialog();
 
              showMoshakhasat();
         }

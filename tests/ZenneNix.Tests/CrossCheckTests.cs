@@ -21,11 +21,11 @@ namespace ZenneNix.Tests
             Sample.Run("update Kharid_Detail set Sarjam = null, Takhfif = null where Radif = 3");
             Global.DoneKharid = false;
             FullMethod.Cancel = true; // a run that fails as a whole ends here with no message box
-            Sample.Call(new FrmKharidSurvey(1), "SetDataKLharidDetailToGrid");
+            Sample.Call(new FrmKharidSurvey(1), "SetDataKharidDetailToGrid");
             FullMethod.Cancel = false;
             Assert.True(Global.DoneKharid);
             Assert.Empty(Global.ListKharidDetailError);
-            Assert.Equal(new int?[] { 1, 2, 3 }, Global.ListKharidDetail.Select(d => d.Radiff));
+            Assert.Equal(new int?[] { 1, 2, 3 }, Global.ListKharidDetail.Select(d => d.Radif));
             Assert.Equal(2001100, Sample.Query("select ForoushandeHozeh from Kharid_Detail where Radif = 2").Rows[0][0]);
         }
 
@@ -54,7 +54,7 @@ namespace ZenneNix.Tests
             Global.DoneForoush = false;
             Global.DoneKharid = false;
             Sample.Call(new FrmForoushSurvey(1), "SetDataForoushDetailToGrid");
-            Sample.Call(new FrmKharidSurvey(1), "SetDataKLharidDetailToGrid");
+            Sample.Call(new FrmKharidSurvey(1), "SetDataKharidDetailToGrid");
             Assert.True(Global.DoneForoush);
             Assert.True(Global.DoneKharid);
         }
@@ -75,8 +75,8 @@ namespace ZenneNix.Tests
             KharidDetailValidate.SetDataKharidDetailToList(Sample.Query("select * from Kharid_Detail"));
             EmtenaeDetailValidate.SetDataEmtenaeDetailToList(Sample.Query("select * from Emtenae_Detail"));
             GharardadDetailValidate.SetDataGharardadDetailToList(Sample.Query("select * from Gharardad_Detail"));
-            Assert.Equal(new int?[] { 1, 2, 4, 6 }, Global.ListForoushDetail.Select(d => d.Radiff));
-            Assert.Equal(new int?[] { 1, 2, 3, 4 }, Global.ListKharidDetail.Select(d => d.Radiff));
+            Assert.Equal(new int?[] { 1, 2, 4, 6 }, Global.ListForoushDetail.Select(d => d.Radif));
+            Assert.Equal(new int?[] { 1, 2, 3, 4 }, Global.ListKharidDetail.Select(d => d.Radif));
             Assert.Equal(new[] { 1, 2, 3 }, Global.ListEmtenaeDetail.Select(d => d.Radif));
             Assert.Equal(new[] { 1, 3 }, Global.ListGharardadDetail.Select(d => d.Radif));
             Assert.Equal(new object[] { 2, 4 }, Global.ListGharardadDetailError.Select(d => d.Radif));

@@ -157,8 +157,8 @@ namespace ZenneNix.MyClass
                 // error ends as "A,B," with a trailing comma.
                 string error = string.Empty;
                 EmtenaeDetail AddEmtenaeDetail = new EmtenaeDetail();
-                string IsNumeric = FullMethod.Radif(dr["Radif"].ToString());
-                if (IsNumeric == String.Empty)
+                string message = FullMethod.Radif(dr["Radif"].ToString());
+                if (message == String.Empty)
                 {
                     // The cast needs the cell to already hold an int; a numeric string that passed
                     // the check still throws InvalidCastException.
@@ -166,49 +166,49 @@ namespace ZenneNix.MyClass
                 }
                 else
                 {
-                    error = error + IsNumeric + ",";
+                    error = error + message + ",";
                 }
                 // KharidarName gets no check; a DBNull cell is stored as an empty string.
                 AddEmtenaeDetail.KharidarName = dr["KharidarName"].ToString();
 
-                IsNumeric = FullMethod.KharidarAddress(dr["KharidarAddress"].ToString());
-                if (IsNumeric == string.Empty)
+                message = FullMethod.KharidarAddress(dr["KharidarAddress"].ToString());
+                if (message == string.Empty)
                 {
                     AddEmtenaeDetail.KharidarAddress = (string)dr["KharidarAddress"];
                 }
                 else
                 {
-                    error = error + IsNumeric + ",";
+                    error = error + message + ",";
                 }
 
-                IsNumeric = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
-                if (IsNumeric == string.Empty)
+                message = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
+                if (message == string.Empty)
                 {
                     AddEmtenaeDetail.KalaKhadamatName = (string)dr["KalaKhadamatName"];
                 }
                 else
                 {
-                    error = error + IsNumeric + ",";
+                    error = error + message + ",";
                 }
-                IsNumeric = FullMethod.Price(dr["KharidPrice"].ToString());
-                if (IsNumeric == string.Empty)
+                message = FullMethod.Price(dr["KharidPrice"].ToString());
+                if (message == string.Empty)
                 {
                     // Parsed from the string form only after FullMethod.Price has accepted it.
                     AddEmtenaeDetail.KharidPrice = System.Convert.ToInt64(dr["KharidPrice"].ToString());
                 }
                 else
                 {
-                    error = error + IsNumeric + ",";
+                    error = error + message + ",";
                 }
 
-                IsNumeric = FullMethod.Date(dr["KharidDate"].ToString());
-                if (IsNumeric == string.Empty)
+                message = FullMethod.Date(dr["KharidDate"].ToString());
+                if (message == string.Empty)
                 {
                     AddEmtenaeDetail.KharidDate = (string)dr["KharidDate"];
                 }
                 else
                 {
-                    error = error + IsNumeric + ",";
+                    error = error + message + ",";
                 }
                 if (error == string.Empty)
                 {

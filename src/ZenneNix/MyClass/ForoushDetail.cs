@@ -10,7 +10,7 @@ namespace ZenneNix.MyClass
     /// <summary>
     /// Every getter returns its field unchanged and every setter overwrites it, so the last
     /// assignment wins and no property ever affects another. For example, new ForoushDetail() gives
-    /// Radiff null, Price 0, Takhfif false and KharidarName null.
+    /// Radif null, Price 0, Takhfif false and KharidarName null.
     /// </summary>
     public class ForoushDetail
     {
@@ -19,17 +19,17 @@ namespace ZenneNix.MyClass
         /// Nullable, so a row that was never assigned reads as null rather than 0 and can be told
         /// apart from a row set to 0.
         /// </summary>
-        int? _Radiff;
-        public int? Radiff
+        int? _Radif;
+        public int? Radif
         {
             get
             {
-                return _Radiff;
+                return _Radif;
             }
 
             set
             {
-                _Radiff = value;
+                _Radif = value;
             }
         }
 

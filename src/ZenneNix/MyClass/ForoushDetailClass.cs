@@ -31,85 +31,85 @@ namespace ZenneNix.MyClass
         /// </summary>
         public static void SetDataForoushDetailToList(DataTable data)
         {
-            String str;
+            String error;
             ForoushDetail newForoush;
-            string input;
+            string message;
             bool stateValid;
             bool cityValid;
             ForoushDetailError newError;
             foreach (DataRow dr in data.Rows)
             {
                 // Reset for each row so that errors from earlier rows are not carried over.
-                str = string.Empty;
+                error = string.Empty;
                 newForoush = new ForoushDetail();
 
                 // The direct casts after a passed check need the column's stored type to match
                 // (int, string, bool); otherwise they throw InvalidCastException.
-                input = FullMethod.Radif(dr["Radif"].ToString());
-                if (input == string.Empty)
-                    newForoush.Radiff = (int)dr["Radif"];
+                message = FullMethod.Radif(dr["Radif"].ToString());
+                if (message == string.Empty)
+                    newForoush.Radif = (int)dr["Radif"];
                 else
                 {
                     // Each error text ends with a comma, so two failures give "a,b,".
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
+                if (message == string.Empty)
                     newForoush.KalaKhadamatName = (string)dr["KalaKhadamatName"];
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.BargashtType(dr["BargashtType"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.BargashtType(dr["BargashtType"].ToString());
+                if (message == string.Empty)
                     newForoush.BargashtType = (bool)dr["BargashtType"];
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.Price(dr["Price"].ToString());
+                message = FullMethod.Price(dr["Price"].ToString());
                 // long.Parse runs only after the check passes, so it relies on that check to
                 // reject text that does not parse.
-                if (input == string.Empty)
+                if (message == string.Empty)
                     newForoush.Price = long.Parse(dr["Price"].ToString());
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.KharidarNationalCode(dr["KharidarNationalCode"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.KharidarNationalCode(dr["KharidarNationalCode"].ToString());
+                if (message == string.Empty)
                     newForoush.KharidarNationalCode = dr["KharidarNationalCode"].ToString();
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.MaliatArzeshAfzoodeh(dr["MaliatArzeshAfzoodeh"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.MaliatArzeshAfzoodeh(dr["MaliatArzeshAfzoodeh"].ToString());
+                if (message == string.Empty)
                     newForoush.MaliatArzeshAfzoodeh = long.Parse(dr["MaliatArzeshAfzoodeh"].ToString());
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.AvarezArzeshAfzoodeh(dr["AvarezArzeshAfzoodeh"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.AvarezArzeshAfzoodeh(dr["AvarezArzeshAfzoodeh"].ToString());
+                if (message == string.Empty)
                     newForoush.AvarezArzeshAfzoodeh = long.Parse(dr["AvarezArzeshAfzoodeh"].ToString());
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
-                input = FullMethod.HCForoushandeTypeCode(dr["HCKharidarType1Code"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.HCForoushandeTypeCode(dr["HCKharidarType1Code"].ToString());
+                if (message == string.Empty)
                     newForoush.HCKharidarType1Code = int.Parse(dr["HCKharidarType1Code"].ToString());
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                 }
 
                 // The optional buyer fields are copied only when they are non-null and not blank.
@@ -144,51 +144,51 @@ namespace ZenneNix.MyClass
 
                 // The state result feeds the city check, and both feed Hoze, so the order must
                 // stay state, then city, then Hoze.
-                input = FullMethod.StateCode(dr["StateCode"].ToString());
-                if (input == string.Empty)
+                message = FullMethod.StateCode(dr["StateCode"].ToString());
+                if (message == string.Empty)
                 {
                     newForoush.StateCode = Convert.ToInt16(dr["StateCode"]);
                     stateValid = true;
                 }
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                     stateValid = false;
                 }
 
-                input = FullMethod.CityCode(dr["CityCode"].ToString(), stateValid);
-                if (input == string.Empty)
+                message = FullMethod.CityCode(dr["CityCode"].ToString(), stateValid);
+                if (message == string.Empty)
                 {
                     newForoush.CityCode = (int)dr["CityCode"];
                     cityValid = true;
                 }
                 else
                 {
-                    str = str + input + ",";
+                    error = error + message + ",";
                     cityValid = false;
                 }
 
                 // Hoze reports failure by including this word in its returned text; any other
                 // return value must be an integer, or int.Parse throws.
-                input = FullMethod.Hoze(dr["Radif"].ToString(), stateValid, cityValid, dr["CityCode"].ToString(), dr["StateCode"].ToString(), "Foroush_Detail", "KharidarHozeh");
-                if (input.Contains("اشتباه"))
+                message = FullMethod.Hoze(dr["Radif"].ToString(), stateValid, cityValid, dr["CityCode"].ToString(), dr["StateCode"].ToString(), "Foroush_Detail", "KharidarHozeh");
+                if (message.Contains("اشتباه"))
                 {
-                    str = str + input + ",";
-                    // On failure the area is left null, while the row is still reported through
-                    // str.
+                    error = error + message + ",";
+                    // On failure the area is left null, while the row is still reported through its
+                    // error text.
                     newForoush.KharidarHozeh = null;
                 }
                 else
                 {
-                    newForoush.KharidarHozeh = int.Parse(input);
+                    newForoush.KharidarHozeh = int.Parse(message);
                 }
 
                 // An error record is made only when at least one check failed; a clean row goes to
                 // the list of accepted rows.
-                if (str != string.Empty)
+                if (error != string.Empty)
                 {
                     newError = new ForoushDetailError();
-                    newError.DecError = str;
+                    newError.DecError = error;
                     newError.Price = dr["Price"];
                     newError.Radif = dr["Radif"];
                     newError.KharidarAddress = dr["KharidarAddress"];

@@ -1206,15 +1206,15 @@ namespace ZenneNix.MyClass
 
         #endregion
 
-        #region "HCForoushandeType1Code(String hcKharidarType1Code)"
+        #region "HCForoushandeType1Code(String hcForoushandeType1Code)"
 
-        public static string HCForoushandeType1Code(string hcKharidarType1Code)
+        public static string HCForoushandeType1Code(string hcForoushandeType1Code)
         {
             try
             {
-                if (hcKharidarType1Code == null) return "  نوع فروشنده(عادی،طرف معامله خارجی...) خالی است";
+                if (hcForoushandeType1Code == null) return "  نوع فروشنده(عادی،طرف معامله خارجی...) خالی است";
                 // Seller type must be "1" or "2".
-                if (hcKharidarType1Code.Trim() != "1" && hcKharidarType1Code.Trim() != "2")
+                if (hcForoushandeType1Code.Trim() != "1" && hcForoushandeType1Code.Trim() != "2")
                 {
                     return "نوع فروشنده(عادی،طرف معامله خارجی...) اشتباه است ";
                 }
@@ -1789,7 +1789,7 @@ namespace ZenneNix.MyClass
 
         public static bool isValidateTIN(string str, int MoadyType, string Name)
         {
-            var y = new TFMCheck.Control();
+            var tinCheck = new TFMCheck.Control();
 
             // This one number is refused unless Name contains "نمونه". With that word it goes on
             // to the normal checks.
@@ -1803,7 +1803,7 @@ namespace ZenneNix.MyClass
                 // The number must be numeric and match its type before TFMCheck's TINCheck is
                 // consulted.
                 if (long.TryParse(str.Trim(), out b) && checkValidateTinWithType(str, MoadyType))
-                    return y.TINCheck(str.Trim());
+                    return tinCheck.TINCheck(str.Trim());
                 else
                     return false;
             }
@@ -2100,13 +2100,13 @@ namespace ZenneNix.MyClass
                         // column.
                         SelectReader = SelCom.ExecuteReader(CommandBehavior.SchemaOnly);
                         DataTable _DataTable = SelectReader.GetSchemaTable();
-                        DataColumn _DataColumn1 = _DataTable.Columns["DataType"];
+                        DataColumn _DataTypeColumn = _DataTable.Columns["DataType"];
                         // Running the select throws if the column does not exist, and that is
                         // reported as a column-name mismatch.
                         SelectCommand.ExecuteNonQuery();
 
 
-                        if (_DataTable.Rows[0][_DataColumn1].ToString() != arrType[i])
+                        if (_DataTable.Rows[0][_DataTypeColumn].ToString() != arrType[i])
                         {
                             // The table header is written once, before the first mismatch row.
                             if (Res.Length == 0)
@@ -2125,7 +2125,7 @@ namespace ZenneNix.MyClass
                                 Res += "<td " + ValueTd + "> " + tablename + "</td> ";
                                 Res += "<td " + ValueTd + "> " + dr + "</td> ";
                                 Res += "<td " + ValueTd + "> " + ChangeTypeName(arrType[i]) + "</td> ";
-                                Res += "<td " + ValueTd + "> " + ChangeTypeName(_DataTable.Rows[0][_DataColumn1].ToString()) + "</td> ";
+                                Res += "<td " + ValueTd + "> " + ChangeTypeName(_DataTable.Rows[0][_DataTypeColumn].ToString()) + "</td> ";
                                 Res += "<td " + ValueTd + "> نوع ستون  مغایرت دارد</td> ";
                                 Res += "</tr>";
                             }

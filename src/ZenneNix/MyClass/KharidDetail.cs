@@ -12,10 +12,9 @@ namespace ZenneNix.MyClass
     public class KharidDetail
     {
         /// <summary>
-        /// Null means no row number was given. The field is spelled Radiff here but Radif in
-        /// KharidDetailError, so mapping code must use each name as it stands.
+        /// Null means no row number was given.
         /// </summary>
-        private int? _Radiff;
+        private int? _Radif;
         private string _KalaKhadamatName;
         private int? _KalaCode;
         private bool _BargashtType;
@@ -54,10 +53,10 @@ namespace ZenneNix.MyClass
         /// </summary>
         private bool _Takhfif;
         private bool _Sarjam;
-        public int? Radiff
+        public int? Radif
         {
-            get { return _Radiff; }
-            set { _Radiff = value; }
+            get { return _Radif; }
+            set { _Radif = value; }
         }
         public string KalaKhadamatName
         {

@@ -27,7 +27,7 @@ namespace ZenneNix.MyClass
             string DecMessage;
             bool IsCheckStateCode;
             bool IsCheckCityCode;
-            KharidDetailError kharidingError;
+            KharidDetailError kharidDetailError;
             foreach (DataRow dr in Data.Rows)
             {
                 // Reset for each row so messages never carry over. Example: if only Price and
@@ -40,7 +40,7 @@ namespace ZenneNix.MyClass
                 // to hold a boxed int.
                 DecMessage = FullMethod.Radif(dr["Radif"].ToString());
                 if (DecMessage == string.Empty)
-                    item.Radiff = (int?)dr["Radif"];
+                    item.Radif = (int?)dr["Radif"];
                 else
                     DecError += DecMessage + ",";
                 DecMessage = FullMethod.KalaKhadamatName(dr["KalaKhadamatName"].ToString());
@@ -213,10 +213,10 @@ namespace ZenneNix.MyClass
                 {
                     // The error entry holds the raw cell objects rather than checked values, so it
                     // can still show cells that failed their checks.
-                    kharidingError = new KharidDetailError { DecError = DecError, ForoushandeName = dr["ForoushandeName"], 
+                    kharidDetailError = new KharidDetailError { DecError = DecError, ForoushandeName = dr["ForoushandeName"], 
                                             Radif = dr["Radif"], ForoushandeAddress = dr["ForoushandeAddress"],Price=dr["Price"] };
                     Global.ListKharidDetailWrong.Add(item);
-                    Global.ListKharidDetailError.Add(kharidingError);
+                    Global.ListKharidDetailError.Add(kharidDetailError);
                 }
 
             }
