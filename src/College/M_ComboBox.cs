@@ -83,11 +83,11 @@ namespace College
         {
             base.OnKeyPress(e);
 
-            // Codes 48 to 57 are the characters '0' to '9'. Text mode drops them; Nemeric mode
-            // keeps only them and backspace (8).
+            // Text mode drops the digits '0' to '9'; Nemeric mode keeps only them and backspace
+            // (8).
             if (TextMod.ToString() == "Text")
             {
-                if ((e.KeyChar >= 48 && e.KeyChar <= 57))
+                if ((e.KeyChar >= '0' && e.KeyChar <= '9'))
                 {
                     e.Handled = true;
                 }
@@ -97,7 +97,7 @@ namespace College
             {
                 // Numbers are always shown left to right, whatever Language is.
                 RightToLeft = System.Windows.Forms.RightToLeft.No;
-                if (!(e.KeyChar >= 48 && e.KeyChar <= 57))
+                if (!(e.KeyChar >= '0' && e.KeyChar <= '9'))
                 {
                     e.Handled = true;
                 }

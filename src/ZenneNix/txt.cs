@@ -81,15 +81,15 @@ namespace ZenneNix
         {
             char kc = (char)e.KeyValue;
             // Non-digit keys, or a text already as long as the longest mask (13 characters with
-            // commas), are suppressed; only backspace (8) continues to the deletion step.
+            // commas), are suppressed; only backspace continues to the deletion step.
             if(!IsNumeric(kc) || Text.Length >= masks[masks.Length - 1].Length)
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                if(kc != 8) return;
+                if(kc != (char)Keys.Back) return;
             }
 
-            if(kc != 8)
+            if(kc != (char)Keys.Back)
             {
                 // The digit is always appended at the end, whatever the caret position, and
                 // MaxLength is checked against the text including commas.
@@ -100,7 +100,7 @@ namespace ZenneNix
             // Commas are removed so that deletion and regrouping work on bare digits.
             _currentTypedValue = SubtractCommas(Text);
 
-            if(kc == 8)
+            if(kc == (char)Keys.Back)
             {
                 if(this.SelectedText.Length > 0)
                 {
@@ -129,14 +129,14 @@ namespace ZenneNix
         }
 
         /// <summary>
-        /// Top-row digit keys already have codes equal to '0'–'9'; codes 96–105 are NumPad0–NumPad9
-        /// and map to the same digits, and anything else is returned as its own character.
+        /// Top-row digit keys already have codes equal to '0'–'9'; NumPad0–NumPad9 map to the same
+        /// digits, and anything else is returned as its own character.
         /// </summary>
         private string KeycodeToDigit(char keycode)
         {
             int k = keycode;
             if(char.IsDigit(keycode)) return keycode.ToString();
-            if(k > 95 && k < 106)
+            if(k >= (int)Keys.NumPad0 && k <= (int)Keys.NumPad9)
             {
                 switch(k)
                 {
@@ -158,7 +158,7 @@ namespace ZenneNix
         private bool IsNumeric(char val)
         {
             return char.IsDigit(val) ||
-                   (val > 95 && val < 106);
+                   (val >= (char)Keys.NumPad0 && val <= (char)Keys.NumPad9);
         }
 
         /// <summary>

@@ -436,7 +436,7 @@ namespace ZenneNix.MyClass
                    if (row != 19)
                        continue;
 
-                   if (columnType == "130")
+                   if (columnType == ((int)OleDbType.WChar).ToString())
                    {
                        return true;
                    }
