@@ -221,7 +221,7 @@ namespace ZenneNix
                 
                 short _HCYearCode = 0;
                 short _HCFaslTypeCode = 0;
-                bool _go = false;
+                bool validYearSeason = false;
                 DataTable tblForoush = Foroush();
                 if (tblForoush.Rows.Count > 0)
                 {
@@ -229,9 +229,9 @@ namespace ZenneNix
                     // short and pass CheckYear and CheckSeason, or no detail row is checked.
                     if (short.TryParse(tblForoush.Rows[0]["HCYearCode"].ToString(), out _HCYearCode) && short.TryParse(tblForoush.Rows[0]["HCFaslTypeCode"].ToString(), out _HCFaslTypeCode))
                         if (FullMethod.CheckYear(_HCYearCode) && FullMethod.CheckSeason(_HCFaslTypeCode))
-                            _go = true;
+                            validYearSeason = true;
                 }
-                if (_go == false)
+                if (validYearSeason == false)
                 {
                     MessageBox.Show("اطلاعات مربوط به سال و فصل فروش کامل نیست", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     pnlCommand.Enabled = true;

@@ -46,7 +46,7 @@ namespace ZenneNix
             {
                 short Year = 0;
                 short Fasl = 0;
-                bool Flg = false;
+                bool validYearSeason = false;
                 DataTable dt = Gharardad();
                 if (dt.Rows.Count > 0)
                 {
@@ -55,10 +55,10 @@ namespace ZenneNix
                     // detail row is read.
                     if ((short.TryParse(dt.Rows[0]["HCYearCode"].ToString(), out Year)) && (short.TryParse(dt.Rows[0]["HCFaslTypeCode"].ToString(), out Fasl)))
                         if (FullMethod.CheckYear(Year) && FullMethod.CheckSeason(Fasl))
-                            Flg = true;
+                            validYearSeason = true;
                 }
 
-                if (!Flg)
+                if (!validYearSeason)
                 {
                     MessageBox.Show("اطلاعات مربوط به سال و فصل قرارداد کامل نیست", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     pnlCommand.Enabled = true;

@@ -241,18 +241,18 @@ namespace ZenneNix
             {
                 short HCYearCode = 0;
                 short HCFaslTypeCode = 0;
-                bool FlagEng = false;
+                bool validYearSeason = false;
                 DataTable dt = Kharid();
                 if (dt.Rows.Count > 0)
                 {
-                    // FlagEng turns true only when the first row of Kharid parses as two shorts
-                    // and both pass the year and season checks. An empty Kharid table, or a
+                    // validYearSeason turns true only when the first row of Kharid parses as two
+                    // shorts and both pass the year and season checks. An empty Kharid table, or a
                     // non-numeric year or season, leaves it false and stops the check before any
                     // detail row is read.
                     if (short.TryParse(dt.Rows[0]["HCYearCode"].ToString(), out HCYearCode) && short.TryParse(dt.Rows[0]["HCFaslTypeCode"].ToString(), out HCFaslTypeCode))
-                        if (FullMethod.CheckYear(HCYearCode) && FullMethod.CheckSeason(HCFaslTypeCode)) FlagEng = true;
+                        if (FullMethod.CheckYear(HCYearCode) && FullMethod.CheckSeason(HCFaslTypeCode)) validYearSeason = true;
                 }
-                if (!FlagEng)
+                if (!validYearSeason)
                 {
                     MessageBox.Show("اطلاعات مربوط به سال و فصل خرید کامل نیست","خطا",MessageBoxButtons.OK ,MessageBoxIcon.Error);
                     pnlCommand.Enabled = true;
@@ -641,14 +641,14 @@ namespace ZenneNix
             Global.ListKharidDetailWrong = new List<KharidDetail>();
             dgv.DataSource = null;
             _dataAccess = new DataAccess();
-            string kar;
+            string filter;
             // When tpCall is 2 only unsent rows are checked. The full table is also read so an
             // empty result can be told apart: no data at all, or everything already sent.
             if (tpCall == 2)
-                kar = " where IsSent = false ";
+                filter = " where IsSent = false ";
             else
-                kar = "";
-            _dataAccess.Createcommand("select * from Kharid_Detail " + kar);
+                filter = "";
+            _dataAccess.Createcommand("select * from Kharid_Detail " + filter);
             dataKharid = _dataAccess.ExecuteDataTable();
             _dataAccess.Createcommand("select * from Kharid_Detail ");
             dataKharidAll = _dataAccess.ExecuteDataTable();

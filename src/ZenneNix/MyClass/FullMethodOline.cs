@@ -205,40 +205,40 @@ namespace ZenneNix.MyClass
                 #region StateCode Check and assign
 
                 var strStateCode = FullMethod.StateCode(row["StateCode"].ToString());
-                bool stateTure;
+                bool stateValid;
                 if (strStateCode == string.Empty)
                 {
                     gharardadDetail.StateCode = Convert.ToInt16(row["StateCode"]);
-                    stateTure = true;
+                    stateValid = true;
                 }
                 else
                 {
                     error += strStateCode + ",";
-                    stateTure = false;
+                    stateValid = false;
                 }
 
                 #endregion
 
                 #region CityCode Check and assign
 
-                var strCityCode = FullMethod.CityCode(row["CityCode"].ToString(), stateTure);
-                bool codeTure;
+                var strCityCode = FullMethod.CityCode(row["CityCode"].ToString(), stateValid);
+                bool cityValid;
                 if (strCityCode == string.Empty)
                 {
                     gharardadDetail.CityCode = (int) row["CityCode"];
-                    codeTure = true;
+                    cityValid = true;
                 }
                 else
                 {
                     error += strCityCode + ",";
-                    codeTure = false;
+                    cityValid = false;
                 }
 
                 #endregion
 
                 #region TarafGaradadHozeh
 
-                var strTarafGaradadHozeh = FullMethod.Hoze(row["Radif"].ToString(), stateTure, codeTure,row["CityCode"].ToString(),row["StateCode"].ToString(),"Gharardad_Detail","TarafGaradadHozeh");
+                var strTarafGaradadHozeh = FullMethod.Hoze(row["Radif"].ToString(), stateValid, cityValid,row["CityCode"].ToString(),row["StateCode"].ToString(),"Gharardad_Detail","TarafGaradadHozeh");
                 if (strTarafGaradadHozeh.Contains("اشتباه"))
                 {
                     error += strTarafGaradadHozeh + ",";
@@ -256,7 +256,7 @@ namespace ZenneNix.MyClass
                     continue;
                 }
 
-                var erro = new GharardadDetailError
+                var detailError = new GharardadDetailError
                                {
                                    DecError = error,
                                    GharardadSubject = row["GharardadSubject"],
@@ -265,7 +265,7 @@ namespace ZenneNix.MyClass
                                    Radif = row["Radif"]
                                };
                 Global.ListGharardadDetailWrong.Add(gharardadDetail);
-                Global.ListGharardadDetailError.Add(erro);
+                Global.ListGharardadDetailError.Add(detailError);
             }
         }
 
