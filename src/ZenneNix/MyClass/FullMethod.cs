@@ -2249,7 +2249,7 @@ namespace ZenneNix.MyClass
 
         #endregion
 
-        #region "UpdateRibbon(RichTextBoxItem descriptionLabel)"
+        #region "updateRibbon()"
 
         public static void updateRibbon()
         {
